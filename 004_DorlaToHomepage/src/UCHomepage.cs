@@ -7,7 +7,7 @@ using DorlaTo.Common.Controls.CustomPanle;
 using DorlaTo.Common.Global;
 using DorlaTo.Homepage.UcModules;
 using DorlaTo.ModelService.RoleAction;
-using UCBook.Platform.ICore;
+using DorlaTo.Platform.ICore;
 
 namespace DorlaTo.Homepage
 {

@@ -1,13 +1,13 @@
-using UCBook.ICore.Bus;
+using DorlaTo.ICore.Bus;
 using DorlaTo.Common.Extension;
 using DorlaTo.ModelService.Service;
-using UCBook.ICore.ITransfer;
-using UCBook.ICore.IUserAtionRec;
-using UCBook.Platform.Core.App;
-using UCBook.Platform.ICore;
+using DorlaTo.ICore.ITransfer;
+using DorlaTo.ICore.IUserAtionRec;
+using DorlaTo.Platform.Core.App;
+using DorlaTo.Platform.ICore;
 using DorlaTo.ModelService.RoleAction;
 using DorlaTo.ModelService.ServerDataService;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace DorlaTo.ModelService
 {
@@ -24,7 +24,7 @@ namespace DorlaTo.ModelService
             {
                 // Resolved from the container on every read rather than kept through Get<>, so
                 // each access returns whatever the container's registration hands out.
-                return MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<IMainViewService>();
+                return MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<IMainViewService>();
             }
         }
         #region Dao绑定
@@ -40,7 +40,7 @@ namespace DorlaTo.ModelService
             {
                 // Named registration "TransferHelper"; an unnamed resolve of ITransferHelper would
                 // look up a different registration.
-                return MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<UCBook.ICore.ITransfer.ITransferHelper>("TransferHelper");
+                return MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<DorlaTo.ICore.ITransfer.ITransferHelper>("TransferHelper");
             }
         }
         public IResourceFileManager ResourceFileManager
@@ -49,7 +49,7 @@ namespace DorlaTo.ModelService
             {
                 // Same "ResourceTaskManager" name that ResourceHelper resolves, so both go through
                 // one registration.
-                return MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<UCBook.ICore.ITransfer.IResourceFileManager>("ResourceTaskManager");
+                return MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<DorlaTo.ICore.ITransfer.IResourceFileManager>("ResourceTaskManager");
             }
         }
         #endregion

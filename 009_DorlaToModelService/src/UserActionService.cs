@@ -8,9 +8,9 @@ using DorlaTo.Common.Global;
 using Newtonsoft.Json;
 using System.Collections;
 using System.Threading;
-using UCBook.ICore.ITransfer;
-using UCBook.Platform.Core.App;
-using Microsoft.Practices.Unity;
+using DorlaTo.ICore.ITransfer;
+using DorlaTo.Platform.Core.App;
+using Unity;
 
 /// <summary>
 /// 用户使用统计服务
@@ -20,7 +20,7 @@ namespace DorlaTo.ModelService
     /// <summary>
     /// 用户使用统计服务
     /// </summary>
-    public class UserActionService : UCBook.ICore.IUserAtionRec.IUserActionService
+    public class UserActionService : DorlaTo.ICore.IUserAtionRec.IUserActionService
     {
         /// <summary>
         /// RemotePath and RemotePathName are fixed when the object is built, so uploads after

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UCBook.ICore.ITransfer;
-using UCBook.ICore;
+using DorlaTo.ICore.ITransfer;
+using DorlaTo.ICore;
 using System.Threading;
 using System.IO;
 using DorlaTo.Common.CharHelper;

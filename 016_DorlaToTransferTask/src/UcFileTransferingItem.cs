@@ -1,7 +1,7 @@
 namespace DorlaTo.TransferTask
 {
-    using UCBook.Platform.Core.App;
-    using Microsoft.Practices.Unity;
+    using DorlaTo.Platform.Core.App;
+    using Unity;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -11,7 +11,7 @@ namespace DorlaTo.TransferTask
     using DorlaTo.Common.Res;
     using DorlaTo.Common.Controls;
     using DorlaTo.Common.Controls.CustomButton;
-    using UCBook.ICore.ITransfer;
+    using DorlaTo.ICore.ITransfer;
 
     public class UcFileTransferingItem : UserControl
     {
@@ -24,7 +24,7 @@ namespace DorlaTo.TransferTask
         private Color bacColorstart = Color.FromArgb(0xff, 0xe9, 0xc0);
         private Color bacColorend = Color.FromArgb(0xff, 0xff, 0xff);
         private Color bacColorborder = Color.FromArgb(0xfe, 0xc9, 0x61);
-        private UCBook.ICore.ITransfer.ITransferHelper _iTransferHelper;
+        private DorlaTo.ICore.ITransfer.ITransferHelper _iTransferHelper;
         private long lastTransferred;
         private IContainer components;
         private TableLayoutPanel tableLayoutPanelContent;
@@ -165,7 +165,7 @@ namespace DorlaTo.TransferTask
             }
         }
 
-        private UCBook.ICore.ITransfer.ITransferHelper _ITransferHelper
+        private DorlaTo.ICore.ITransfer.ITransferHelper _ITransferHelper
         {
             get
             {
@@ -174,7 +174,7 @@ namespace DorlaTo.TransferTask
                     // The helper is resolved lazily from the Unity container under the name
                     // "TransferHelper" and cached. InitialData, btnPause_Click and DisposeReferce
                     // all reach it through this property.
-                    this._iTransferHelper = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<ITransferHelper>("TransferHelper", new Microsoft.Practices.Unity.ResolverOverride[0]);
+                    this._iTransferHelper = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<ITransferHelper>("TransferHelper", new Unity.ResolverOverride[0]);
                 }
                 return this._iTransferHelper;
             }
@@ -206,7 +206,7 @@ namespace DorlaTo.TransferTask
             this.TransferProgressInvoke = new TransferInvoke(this.UpdateControlProgress);
             this.TransferCompleteInvoke = new TransferInvoke(this.UpdateControlComplete);
             this.FileTransferInf.Transfer.TransferProgress += new EventHandler<TransferProgressEventArgs>(this.Transfer_TransferProgress);
-            this.FileTransferInf.Transfer.TransferComplete += new EventHandler<UCBook.ICore.ITransfer.TransferCompleteEventArgs>(this.Transfer_TransferComplete);
+            this.FileTransferInf.Transfer.TransferComplete += new EventHandler<DorlaTo.ICore.ITransfer.TransferCompleteEventArgs>(this.Transfer_TransferComplete);
             this._ITransferHelper.TransferTaskCompeleted += new EventHandler<TransferTaskEventArgs>(this.Instance_TransferTaskCompeleted);
             // Completed items never raise progress again, so the bar and size are filled to full
             // here. This runs after the event subscriptions.
@@ -219,7 +219,7 @@ namespace DorlaTo.TransferTask
             }
         }
 
-        private void Transfer_TransferComplete(object sender, UCBook.ICore.ITransfer.TransferCompleteEventArgs e)
+        private void Transfer_TransferComplete(object sender, DorlaTo.ICore.ITransfer.TransferCompleteEventArgs e)
         {
             // Transfer events can arrive from a worker thread, so the work is marshalled to the UI
             // thread with Invoke. Invoke needs a window handle, so events that arrive before the
@@ -452,7 +452,7 @@ namespace DorlaTo.TransferTask
             if ((this.FileTransferInf != null) && (this.FileTransferInf.Transfer != null))
             {
                 this.FileTransferInf.Transfer.TransferProgress -= new EventHandler<TransferProgressEventArgs>(this.Transfer_TransferProgress);
-                this.FileTransferInf.Transfer.TransferComplete -= new EventHandler<UCBook.ICore.ITransfer.TransferCompleteEventArgs>(this.Transfer_TransferComplete);
+                this.FileTransferInf.Transfer.TransferComplete -= new EventHandler<DorlaTo.ICore.ITransfer.TransferCompleteEventArgs>(this.Transfer_TransferComplete);
                 this._ITransferHelper.TransferTaskCompeleted -= new EventHandler<TransferTaskEventArgs>(this.Instance_TransferTaskCompeleted);
             }
             this.FileTransferInf = null;

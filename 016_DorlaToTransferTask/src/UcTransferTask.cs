@@ -7,7 +7,7 @@ namespace DorlaTo.TransferTask
     using System.Drawing.Text;
     using System.Linq;
     using System.Windows.Forms;
-    using Microsoft.Practices.Unity;
+    using Unity;
     using DorlaTo.Common.CommonForUI;
     using DorlaTo.Common.Controls;
     using DorlaTo.Common.Controls.CustomButton;
@@ -16,8 +16,8 @@ namespace DorlaTo.TransferTask
     using DorlaTo.Common.Log;
     using DorlaTo.Common.Net;
     using DorlaTo.Common.Res;
-    using UCBook.ICore.ITransfer;
-    using UCBook.Platform.Core.App;
+    using DorlaTo.ICore.ITransfer;
+    using DorlaTo.Platform.Core.App;
     using DorlaTo.Common.CommHandler;
     
     public partial class UcTransferTask : UserControl

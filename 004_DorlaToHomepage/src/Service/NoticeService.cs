@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using DorlaTo.Homepage.UcModules;
-using Microsoft.Practices.ServiceLocation;
-using Microsoft.Practices.Unity;
+using CommonServiceLocator;
+using Unity;
 using DorlaTo.Platform.ICore;
 using DorlaTo.Platform.Core.App;
 using DorlaTo.Common.Global;

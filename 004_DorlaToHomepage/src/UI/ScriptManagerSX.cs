@@ -1,9 +1,9 @@
-using Microsoft.Practices.Unity;
+using Unity;
 using DorlaTo.Common.Global;
 using DorlaTo.Define;
-using UCBook.Platform.Core.App;
-using UCBook.Platform.Core.Service;
-using UCBook.Platform.ICore;
+using DorlaTo.Platform.Core.App;
+using DorlaTo.Platform.Core.Service;
+using DorlaTo.Platform.ICore;
 using DorlaTo.Homepage.View;
 using RestSharp;
 using System;

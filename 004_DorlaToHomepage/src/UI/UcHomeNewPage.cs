@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Microsoft.Practices.Unity;
+using Unity;
 using Microsoft.Samples;
 using DorlaTo.Common.Extension;
 using DorlaTo.Common.Res;

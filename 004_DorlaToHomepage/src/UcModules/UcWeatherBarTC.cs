@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DorlaTo.Homepage.Service;
-using UCBook.Platform.Util;
+using DorlaTo.Platform.Util;
 using DorlaTo.Common.Global;
 using System.Net;
 using System.IO;

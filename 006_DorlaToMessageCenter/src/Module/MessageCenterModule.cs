@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DorlaTo.Platform.Core.MVVM;
 using DorlaTo.Platform.Core.App;
 using DorlaTo.Platform.ICore;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorlaTo.ModelEntities.Tree;
 using DorlaTo.MessageCenter.View;
 

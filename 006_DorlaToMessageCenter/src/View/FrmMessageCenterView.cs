@@ -1,7 +1,7 @@
 using DorlaTo.ModelService.RoleAction;
 using DorlaTo.Platform.Core.App;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Windows.Forms;
 
@@ -18,7 +18,7 @@ namespace DorlaTo.MessageCenter.View
             InitializeComponent();
             this.lblTitle.Visible = false;
 
-            mainviewService = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<DorlaTo.Platform.ICore.IMainViewService>();
+            mainviewService = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<DorlaTo.Platform.ICore.IMainViewService>();
             // Registered here and removed in FormClosing. Without that removal, role switches
             // would keep rebuilding the browser on a closed form.
             DorlaTo.ModelService.RoleAction.RoleService.Instance.RegisterAfterSwitchRoleHandler(AfterSwitchRoleHandler);

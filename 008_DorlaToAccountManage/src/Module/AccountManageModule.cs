@@ -1,8 +1,8 @@
 using System;
 
 using DorlaTo.AccountManage.View;
-using UCBook.Platform.Core.App;
-using UCBook.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.App;
+using DorlaTo.Platform.Core.MVVM;
 
 
 namespace DorlaTo.AccountManage.Module

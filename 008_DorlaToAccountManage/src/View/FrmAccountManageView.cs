@@ -4,17 +4,17 @@ using System.Windows.Forms;
 using System.Drawing;
 using log4net;
 using System.Reflection;
-using UCBook.Platform.Core.App;
-using UCBook.Platform.ICore;
+using DorlaTo.Platform.Core.App;
+using DorlaTo.Platform.ICore;
 using DorlaTo.Common.Global;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorlaTo.ModelService.RoleAction;
 
 namespace DorlaTo.AccountManage.View {
     /// <summary>
     /// 帐号中心
     /// </summary>
-    public class FrmAccountManageView : UCBook.Platform.Core.MVVM.FrmViewBase {
+    public class FrmAccountManageView : DorlaTo.Platform.Core.MVVM.FrmViewBase {
         static ILog _logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         private System.ComponentModel.IContainer components;

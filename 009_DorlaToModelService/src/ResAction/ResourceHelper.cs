@@ -1,11 +1,11 @@
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 using System;
 using System.Collections.Specialized;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DorlaTo.Common.Global;
-using UCBook.ICore.ITransfer;
+using DorlaTo.ICore.ITransfer;
 using DorlaTo.Model.ResModel;
 using DorlaTo.Model.ResModel.Vo;
 using DorlaTo.ModelService.RoleAction;
@@ -13,9 +13,9 @@ using DorlaTo.ModelService.ServerDataService;
 using DorlaTo.ModelService.ServiceEventArgs;
 using DorlaTo.ModelService.Service;
 using DorlaTo.Common.Controls;
-using UCBook.Platform.Core.App;
+using DorlaTo.Platform.Core.App;
 using DorlaTo.Common.Log;
-using UCBook.Platform.ICore;
+using DorlaTo.Platform.ICore;
 using DorlaTo.Common.CommonUtil.Path;
 
 namespace DorlaTo.ModelService.ResAction
@@ -179,7 +179,7 @@ namespace DorlaTo.ModelService.ResAction
             if (ires1 == null)
             {
                 // Resolved once per helper and reused by DeleResByLoading.
-                ires1 = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<IResourceFileManager>("ResourceTaskManager");
+                ires1 = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<IResourceFileManager>("ResourceTaskManager");
             }
             string url = info.vo.DownLoadUrl;
             // Remote path is the server's relativeURL, "$", then the text after the first '$' in
@@ -192,7 +192,7 @@ namespace DorlaTo.ModelService.ResAction
         {
             if (ires1 == null)
             {
-                ires1 = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<IResourceFileManager>("ResourceTaskManager");
+                ires1 = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<IResourceFileManager>("ResourceTaskManager");
             }
             ires1.DeleResByLoading(ResID);
         }

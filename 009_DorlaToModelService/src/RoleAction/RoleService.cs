@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
 using DorlaTo.Model.Author;
-using UCBook.Platform.Core.App;
+using DorlaTo.Platform.Core.App;
 using RestSharp;
-using UCBook.Platform.ICore;
-using Microsoft.Practices.Unity;
+using DorlaTo.Platform.ICore;
+using Unity;
 
 namespace DorlaTo.ModelService.RoleAction
 {

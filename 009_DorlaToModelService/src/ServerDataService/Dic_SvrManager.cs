@@ -1,10 +1,10 @@
 using DorlaTo.DataAccess;
-using UCBook.ICore.Dao;
+using DorlaTo.ICore.Dao;
 using DorlaTo.Model.Database;
 using DorlaTo.Model.ServerModel;
-using UCBook.Platform.Core.App;
-using UCBook.Platform.ICore;
-using Microsoft.Practices.Unity;
+using DorlaTo.Platform.Core.App;
+using DorlaTo.Platform.ICore;
+using Unity;
 using System;
 using System.Collections.Generic;
 using log4net;

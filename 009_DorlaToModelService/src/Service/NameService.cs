@@ -1,5 +1,5 @@
 using System;
-using UCBook.ICore.Bus;
+using DorlaTo.ICore.Bus;
 using DorlaTo.Common.Extension;
 
 namespace DorlaTo.ModelService.Service

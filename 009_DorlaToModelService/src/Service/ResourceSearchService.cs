@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using log4net;
 using DorlaTo.Model.Database;
-using UCBook.Platform.Core.App;
+using DorlaTo.Platform.Core.App;
 using RestSharp;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace DorlaTo.ModelService.Service
 {
@@ -137,7 +137,7 @@ namespace DorlaTo.ModelService.Service
 
             // The WebClient is resolved from the Unity container on every call rather than kept in
             // a field.
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
 
@@ -187,7 +187,7 @@ namespace DorlaTo.ModelService.Service
                 return null;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_Down", "appRequest", Method.POST);
@@ -236,7 +236,7 @@ namespace DorlaTo.ModelService.Service
                 return null;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_Down", "appRequest", Method.POST);
@@ -280,7 +280,7 @@ namespace DorlaTo.ModelService.Service
                 return null;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_DeleteShare", "appRequest", Method.POST);
@@ -313,7 +313,7 @@ namespace DorlaTo.ModelService.Service
                 return;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_DownBack", "appRequest", Method.POST);
@@ -348,7 +348,7 @@ namespace DorlaTo.ModelService.Service
                 return null;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_getUpInfo", "appRequest", Method.POST);
@@ -383,7 +383,7 @@ namespace DorlaTo.ModelService.Service
                 return false;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_UploadPublicBack", "appRequest", Method.POST);
@@ -453,7 +453,7 @@ namespace DorlaTo.ModelService.Service
                 return false;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_UploadShareBack", "appRequest", Method.POST);
@@ -535,7 +535,7 @@ namespace DorlaTo.ModelService.Service
                 return null;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
 
@@ -579,7 +579,7 @@ namespace DorlaTo.ModelService.Service
                 return null;
             }
 
-            var webClient = MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<WebClient>();
+            var webClient = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<WebClient>();
 
             WebRequest wr = null;
             wr = WebRequest.Create("res_Check", "appRequest", Method.POST);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorlaTo.Common.Controls;
 using DorlaTo.Common.Global;
 using DorlaTo.ICore.ITransfer;

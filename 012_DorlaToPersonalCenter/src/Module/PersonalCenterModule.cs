@@ -1,5 +1,5 @@
 using System;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorlaTo.PersonalCenter.View;
 using DorlaTo.Platform.Core.App;
 using DorlaTo.Platform.Core.MVVM;

@@ -6,7 +6,7 @@ using DorlaTo.Platform.Core.App;
 using System.Reflection;
 using DorlaTo.Platform.ICore;
 using DorlaTo.ModelService.RoleAction;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace DorlaTo.PersonalCenter.View
 {

@@ -1,7 +1,7 @@
 using System;
-using UCBook.Platform.Core.App;
+using DorlaTo.Platform.Core.App;
 using DorlaTo.Tools.View;
-using UCBook.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.MVVM;
 
 
 namespace DorlaTo.Tools.Module

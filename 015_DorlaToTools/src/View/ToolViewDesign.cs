@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using DorlaTo.Common.Res;
-using UCBook.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.MVVM;
 using DorlaTo.Tools.VModel;
 
 

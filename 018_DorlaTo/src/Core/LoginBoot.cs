@@ -1,5 +1,5 @@
 using System;
-using UCBook.Platform.Core.App;
+using DorlaTo.Platform.Core.App;
 using System.Timers;
 using System.Windows.Forms;
 using DorlaTo.Core.VModel;
@@ -13,22 +13,22 @@ using DorlaTo.Core.View;
 using DorlaTo.Common.Controls;
 using DorlaTo.Model.Database;
 using DorlaTo.Common.Global;
-using UCBook.Platform.ICore;
+using DorlaTo.Platform.ICore;
 using System.Drawing;
 using System.Net;
 using DorlaTo.Common.CharHelper;
-using UCBook.Platform.Core.Service;
+using DorlaTo.Platform.Core.Service;
 using DorlaTo.Common.Extension;
-using UCBook.Platform.Extensions;
+using DorlaTo.Platform.Extensions;
 using System.Threading;
 using System.Threading.Tasks;
 using DorlaTo.Core.Models;
 using DorlaTo.Book.CustomControl;
 using DorlaTo.ModelService.ServerDataService;
 using DorlaTo.Define;
-using Microsoft.Practices.Unity;
-using WebClient = UCBook.Platform.Core.App.WebClient;
-using WebRequest = UCBook.Platform.Core.App.WebRequest;
+using Unity;
+using WebClient = DorlaTo.Platform.Core.App.WebClient;
+using WebRequest = DorlaTo.Platform.Core.App.WebRequest;
 namespace DorlaTo.Core
 {
     /// <summary>
@@ -281,9 +281,9 @@ namespace DorlaTo.Core
             string host = MyApp.HostUri.OriginalString;
             WebClient.SetCookieDomain(host);
             //必须要重新注册一次
-            MyApp.ServiceLocator.GetInstance<IUnityContainer>().RegisterType<WebClient>(new Microsoft.Practices.Unity.InjectionMember[]
+            MyApp.ServiceLocator.GetInstance<IUnityContainer>().RegisterType<WebClient>(new Unity.Injection.InjectionMember[]
             {
-                new Microsoft.Practices.Unity.InjectionConstructor( host) 
+                new Unity.Injection.InjectionConstructor( host) 
             });
             Build_Networkhander();
         }

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Windows.Forms;
-using Microsoft.Practices.Unity;
-using UCBook.Platform.Core.App;
+using Unity;
+using DorlaTo.Platform.Core.App;
 using DorlaTo.Core.FenvivioOauth;
 using DorlaTo.Core.Models;
 using DorlaTo.Common.Json;
@@ -23,10 +23,10 @@ namespace TortaZa
             ResutlCheckUser result = GetWebClientResult<ResutlCheckUser>("checkAccountSync", p);
             return result.result;
         }
-        private static UCBook.Platform.Core.App.WebClient SetWebClient()
+        private static DorlaTo.Platform.Core.App.WebClient SetWebClient()
         {
-            return UCBook.Platform.Core.App.MyApp.ServiceLocator
-               .GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<UCBook.Platform.Core.App.WebClient>();
+            return DorlaTo.Platform.Core.App.MyApp.ServiceLocator
+               .GetInstance<Unity.IUnityContainer>().Resolve<DorlaTo.Platform.Core.App.WebClient>();
         }
         /// <summary>
         /// Every call posts to "appRequest" with the interface ID as its name. platformKey and
@@ -41,7 +41,7 @@ namespace TortaZa
             {
                 client.BaseUrl = baseurl;
             }
-            var request = UCBook.Platform.Core.App.WebRequest.Create(interfaceID,
+            var request = DorlaTo.Platform.Core.App.WebRequest.Create(interfaceID,
                       "appRequest", RestSharp.Method.POST);
             
             foreach (var p in parameters)

@@ -5,7 +5,7 @@ using System.Text;
 using System.Net;
 using System.IO;
 using System.Xml.Serialization;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorlaTo.Common;
 using DorlaTo.Common.CharHelper;
 using DorlaTo.Common.Global;
@@ -522,7 +522,7 @@ namespace DorlaTo.Core.FenvivioOauth
             {
                 api.BaseUrl = baseurl;
             }
-            var request = UCBook.Platform.Core.App.WebRequest.Create(interfaceID, "appRequest", RestSharp.Method.POST);
+            var request = DorlaTo.Platform.Core.App.WebRequest.Create(interfaceID, "appRequest", RestSharp.Method.POST);
             foreach (var item in parameters)
             {
                 request.AddWebParam(item.Key, item.Value);
@@ -538,11 +538,11 @@ namespace DorlaTo.Core.FenvivioOauth
         /// 设置通讯并返回已经设置的WebClient
         /// </summary>
         /// <returns></returns>
-        private static UCBook.Platform.Core.App.WebClient SetWebClient()
+        private static DorlaTo.Platform.Core.App.WebClient SetWebClient()
         {
             // Resolved from the Unity container on each call, so whatever lifetime is registered
             // there decides whether clients are shared.
-            var retApi = UCBook.Platform.Core.App.MyApp.ServiceLocator.GetInstance<IUnityContainer>().Resolve<UCBook.Platform.Core.App.WebClient>();
+            var retApi = DorlaTo.Platform.Core.App.MyApp.ServiceLocator.GetInstance<IUnityContainer>().Resolve<DorlaTo.Platform.Core.App.WebClient>();
             return retApi;
         }
     }

@@ -3,7 +3,7 @@ using System.Linq;
 using LinqKit;
 using log4net;
 using DorlaTo.Model.Database;
-using UCBook.ICore.Dao;
+using DorlaTo.ICore.Dao;
 using System.Linq.Expressions;
 using DorlaTo.Common.Extension;
 using DorlaTo.Common.Controls;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using log4net;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace DorlaTo.Core.Models
 {
@@ -70,7 +70,7 @@ namespace DorlaTo.Core.Models
         /// <returns></returns>
         private int IsRepeatLogin(string account)
         {
-            var client = Platform.Core.App.MyApp.ServiceLocator.GetInstance<Microsoft.Practices.Unity.IUnityContainer>().Resolve<Platform.Core.App.WebClient>();
+            var client = Platform.Core.App.MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<Platform.Core.App.WebClient>();
             var req = Platform.Core.App.WebRequest.Create("auth_logined", "appRequest", RestSharp.Method.POST);
             req.AddWebParam("sybmol", account);
             try

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
-using UCBook.Platform.Core.App;
-using Microsoft.Practices.Unity;
+using DorlaTo.Platform.Core.App;
+using Unity;
 using DorlaTo.Model.ServerModel;
 using System.IO;
 using System.Windows.Forms;
@@ -13,7 +13,7 @@ using log4net;
 using DorlaTo.Define;
 using System.Collections;
 using System.Linq.Expressions;
-using UCBook.ICore.Dao;
+using DorlaTo.ICore.Dao;
 using DorlaTo.Common;
 using DorlaTo.Model.ServerModel;
 using TortaZa;

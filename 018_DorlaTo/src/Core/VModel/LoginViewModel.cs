@@ -1,22 +1,22 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorlaTo.Common;
 using DorlaTo.Common.Extension;
 using DorlaTo.Common.Global;
 using DorlaTo.Core.Models;
 using DorlaTo.Define;
-using UCBook.ICore.Dao;
+using DorlaTo.ICore.Dao;
 using DorlaTo.Model.Database;
 using DorlaTo.Model.ServerModel;
-using UCBook.Platform.Core.App;
-using UCBook.Platform.Core.Command;
-using UCBook.Platform.Core.MVVM;
-using UCBook.Platform.Core.Service;
-using UCBook.Platform.Error;
-using UCBook.Platform.ICore;
-using UCBook.Platform.Util;
+using DorlaTo.Platform.Core.App;
+using DorlaTo.Platform.Core.Command;
+using DorlaTo.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.Service;
+using DorlaTo.Platform.Error;
+using DorlaTo.Platform.ICore;
+using DorlaTo.Platform.Util;
 using DorlaTo.Register.FirstLogin;
 using DorlaTo.Core.FenvivioOauth;
 using System.IO;
@@ -211,7 +211,7 @@ namespace DorlaTo.Core.VModel
                     ExcepionHandler.TryCatchUILayer(delegate()
                         {
                             String registerExe = Path.Combine(GlobalVariant.Instance.ApplicationBinPath, GlobalVariant.Instance.ApplicationTypeName + ".UCBook.Register.exe");
-                            UCBook.Platform.Util.ProcessHelper.StartAsAdministrator(registerExe,"FrmRegister",true);
+                            DorlaTo.Platform.Util.ProcessHelper.StartAsAdministrator(registerExe,"FrmRegister",true);
                         },
                         ErrorCode.打开注册窗体错误,null,null);
                 });
@@ -232,7 +232,7 @@ namespace DorlaTo.Core.VModel
                     ExcepionHandler.TryCatchUILayer(delegate()
                         {
                             String registerExe = Path.Combine(GlobalVariant.Instance.ApplicationBinPath, GlobalVariant.Instance.ApplicationTypeName + ".UCBook.Register.exe");
-                            UCBook.Platform.Util.ProcessHelper.StartAsAdministrator(registerExe,"FrmActivie",true);
+                            DorlaTo.Platform.Util.ProcessHelper.StartAsAdministrator(registerExe,"FrmActivie",true);
                         },
                         ErrorCode.打开注册窗体错误,null,null);
                 });
@@ -253,7 +253,7 @@ namespace DorlaTo.Core.VModel
                     ExcepionHandler.TryCatchUILayer(delegate()
                         {
                             String registerExe = Path.Combine(GlobalVariant.Instance.ApplicationBinPath, GlobalVariant.Instance.ApplicationTypeName + ".UCBook.Register.exe"); 
-                            UCBook.Platform.Util.ProcessHelper.StartAsAdministrator(registerExe,"FrmPassword",true);
+                            DorlaTo.Platform.Util.ProcessHelper.StartAsAdministrator(registerExe,"FrmPassword",true);
                         },
                         ErrorCode.打开找回密码窗体错误,null,null);
                 });

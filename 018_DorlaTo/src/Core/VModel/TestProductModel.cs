@@ -1,6 +1,6 @@
 using System;
 using System.IO.Compression;
-using UCBook.Platform.Extensions;
+using DorlaTo.Platform.Extensions;
 
 namespace DorlaTo.Core.VModel
 {

@@ -1,11 +1,11 @@
 using System;
-using UCBook.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.MVVM;
 using DorlaTo.Core.Models;
 using System.Windows.Forms;
-using UCBook.Platform.Core.Command;
-using UCBook.Platform.Core;
-using UCBook.Platform.Core.Event;
-using UCBook.Platform.ICore;
+using DorlaTo.Platform.Core.Command;
+using DorlaTo.Platform.Core;
+using DorlaTo.Platform.Core.Event;
+using DorlaTo.Platform.ICore;
 
 namespace DorlaTo.Core.VModel
 {

@@ -16,8 +16,8 @@ using log4net;
 using DorlaTo.ModelService.Service;
 using DorlaTo.Model.ModelExtends;
 using DorlaTo.Common.Extension;
-using Microsoft.Practices.Unity;
-using Microsoft.Practices.Unity.Lifetime;
+using Unity;
+using Unity.Lifetime;
 
 namespace DorlaTo.Core.View
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Configuration;
 using System.Linq.Expressions;
-using UCBook.Platform.Core.App;
+using DorlaTo.Platform.Core.App;
 using DorlaTo.Model.Database;
 using DorlaTo.Common;
 using DorlaTo.Common.Global;
@@ -12,14 +12,14 @@ using DorlaTo.Common.XmlHelper;
 using DorlaTo.Common.CharHelper;
 using DorlaTo.Core.VModel;
 using DorlaTo.Core.Controls;
-using UCBook.Platform.Core.Command;
+using DorlaTo.Platform.Core.Command;
 using DorlaTo.Common.Extension;
 using DorlaTo.Common.Res;
 using DorlaTo.Book.Core.ControlLocator;
 using DorlaTo.Book.CustomControl;
 using DorlaTo.Model;
-using UCBook.Platform.Core.Service;
-using UCBook.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.Service;
+using DorlaTo.Platform.Core.MVVM;
 
 namespace DorlaTo.Core.View
 {

@@ -7,8 +7,8 @@ using DorlaTo.Common.Controls;
 using DorlaTo.Common.Controls.CustomButton;
 using DorlaTo.Common.Global;
 using DorlaTo.Define;
-using UCBook.Platform.Core.App;
-using UCBook.Platform.Core.Service;
+using DorlaTo.Platform.Core.App;
+using DorlaTo.Platform.Core.Service;
 
 namespace DorlaTo.Core.View
 {

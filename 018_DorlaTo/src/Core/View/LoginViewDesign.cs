@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using UCBook.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.MVVM;
 using DorlaTo.Core.VModel;
 
 namespace DorlaTo.Core.View

@@ -3,7 +3,7 @@
 using System.Windows.Forms;
 using PrinoTor.UCBook.Common;
 using DorlaTo.Core.VModel;
-using UCBook.Platform.Core.MVVM;
+using DorlaTo.Platform.Core.MVVM;
 
 #endregion
 

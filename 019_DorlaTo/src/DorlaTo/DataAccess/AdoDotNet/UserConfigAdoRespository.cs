@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using DorlaTo.Common.Extension;
 using DorlaTo.Common.Global;
-using UCBook.ICore.Dao;
+using DorlaTo.ICore.Dao;
 using DorlaTo.Model.Database;
 using System.Linq.Expressions;
 using System.Reflection;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using LinqKit;
 using log4net;
-using UCBook.ICore.Dao;
+using DorlaTo.ICore.Dao;
 using DorlaTo.Model.Database;
 
 namespace DorlaTo.Common.DBHelper.EntityFramework

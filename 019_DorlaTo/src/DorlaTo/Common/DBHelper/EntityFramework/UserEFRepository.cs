@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using DorlaTo.Common.DBHelper.EntityFramework;
-using UCBook.ICore.Dao;
+using DorlaTo.ICore.Dao;
 using DorlaTo.Model.Database;
 
 namespace DorlaTo.Common.DBHelper.EntityFramework
