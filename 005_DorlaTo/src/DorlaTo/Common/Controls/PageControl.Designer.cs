@@ -31,7 +31,7 @@ namespace DorlaTo.Common.Controls
         private void InitializeComponent()
         {
             this.pageNumLab = new System.Windows.Forms.Label();
-            this.listBtn = new DorlaTo.Common.Controls.TrunPage.ImageButton();
+            this.listBtn = new DorlaTo.Common.Controls.CustomButton.ImageButton();
             this.nextPageBtn = new DorlaTo.Common.Controls.CustomButton.ButtonEx();
             this.prePageBtn = new DorlaTo.Common.Controls.CustomButton.ButtonEx();
             this.SuspendLayout();
@@ -130,7 +130,7 @@ namespace DorlaTo.Common.Controls
 
         private DorlaTo.Common.Controls.CustomButton.ButtonEx prePageBtn;
         private DorlaTo.Common.Controls.CustomButton.ButtonEx nextPageBtn;
-        private DorlaTo.Common.Controls.TrunPage.ImageButton listBtn;
+        private DorlaTo.Common.Controls.CustomButton.ImageButton listBtn;
         private System.Windows.Forms.Label pageNumLab;
 
     }

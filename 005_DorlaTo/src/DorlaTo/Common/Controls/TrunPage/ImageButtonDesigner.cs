@@ -2,6 +2,8 @@ using System.Drawing;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.Design.Behavior;
 
+using ImageButton = DorlaTo.Common.Controls.CustomButton.ImageButton;
+
 namespace DorlaTo.Common.Controls.TrunPage
 {
     using System.Windows.Forms;

@@ -1,0 +1,31 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DorlaTo.Platform.Core.MVVM;
+
+namespace DorlaTo.Platform.ICore {
+    /// <summary>
+    /// 模块宿主
+    /// </summary>
+    public interface IHost : IDisposable {
+        string Name { get; }
+        FrmViewBase View { get; }
+        void Initialize();
+    }
+
+    /// <summary>
+    /// 主窗体提供的服务
+    /// </summary>
+    public interface IMainViewService {
+        event Func<Form, Form, bool> HostChanging;
+        void SetNetWorkState(int isCon);
+        void FuLLForm(FrmViewBase frm, bool isMdi);
+        StatusStrip StatusBar { get; }
+        void PerformClick(string moduleName);
+        void CloseModuleView(FrmViewBase frm);
+        void SetCouldLocation(bool flag);
+        void RefreshHome();
+        void StartProgress(DoWorkEventHandler hander);
+        void SetProgressValue(int interval);
+    }
+}
