@@ -30,5 +30,12 @@ namespace DorlaTo.Define
         syrerel,
         gardetro2x,
         ixridex,
+
+        GD_SANXI,
+        山西 = GD_SANXI,
+        ThreeD,
+        Valtetro,
+        Common,
+        ShangWu,
     }
 }

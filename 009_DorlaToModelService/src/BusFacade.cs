@@ -1,4 +1,5 @@
 using DorlaTo.ICore.Bus;
+using DorlaTo.Common;
 using DorlaTo.Common.Extension;
 using DorlaTo.ModelService.Service;
 using DorlaTo.ICore.ITransfer;

@@ -13,7 +13,6 @@ using log4net;
 using DorlaTo.Common.CharHelper;
 using System.Reflection;
 using DorlaTo.Model.Database;
-using DorlaTo.Model.Business;
 using DorlaTo.Common.Global;
 using MyDownloader.Core;
 
@@ -955,6 +954,14 @@ namespace DorlaTo.TransferTool
             ret.FileTransferInf.Transfer.proHandler = proHandler;
             ret.Canceledhandler = Canceledhandler;
             return ret;
+        }
+
+        /// <summary>
+        /// 上传文件，没有进度和取消的回调
+        /// </summary>
+        public ResourceFileTaskInf StartftpUpload(FtpServerInf ftpInf, string remoteFiles, string localFile, string ShowTitle, ResourceFileTaskComHandler handler, object param)
+        {
+            return StartftpUpload(ftpInf, remoteFiles, localFile, ShowTitle, handler, param, null, null);
         }
 
         /// <summary>

@@ -8,17 +8,12 @@ namespace DorlaTo.TransferTask
     using System.Linq;
     using System.Windows.Forms;
     using Unity;
-    using DorlaTo.Common.CommonForUI;
     using DorlaTo.Common.Controls;
     using DorlaTo.Common.Controls.CustomButton;
     using DorlaTo.Common.Extension;
-    using DorlaTo.Common.FileOperation;
-    using DorlaTo.Common.Log;
-    using DorlaTo.Common.Net;
     using DorlaTo.Common.Res;
     using DorlaTo.ICore.ITransfer;
     using DorlaTo.Platform.Core.App;
-    using DorlaTo.Common.CommHandler;
     
     public partial class UcTransferTask : UserControl
     {

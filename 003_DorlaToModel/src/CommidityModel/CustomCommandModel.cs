@@ -9,7 +9,11 @@ namespace DorlaTo.Model.CommidityModel
         REQUEST = 0,
         AUTHORIZE = 1,
         ACCESS = 2,
-        ECHO = 3
+        ECHO = 3,
+        token = REQUEST,
+        authorize = AUTHORIZE,
+        accessToken = ACCESS,
+        access = ECHO
     }
 
     public enum httpMethod : int

@@ -1,7 +1,5 @@
 using System.IO;
-using DorlaTo.Common.FileHelper;
 using DorlaTo.Model.Database;
-using DorlaTo.Common.Util;
 using System;
 
 namespace DorlaTo.Model.ResModel

@@ -1,7 +1,5 @@
 using System.IO;
-using DorlaTo.Common.FileHelper;
 using DorlaTo.Model.Database;
-using DorlaTo.Common.Util;
 
 namespace DorlaTo.Model.ResModel
 {

@@ -1,6 +1,4 @@
 using DorlaTo.Model.Database;
-using DorlaTo.Common.FileHelper;
-using DorlaTo.Common.Util;
 
 namespace DorlaTo.Model.ResModel
 {

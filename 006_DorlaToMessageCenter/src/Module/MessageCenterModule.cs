@@ -4,7 +4,6 @@ using DorlaTo.Platform.Core.MVVM;
 using DorlaTo.Platform.Core.App;
 using DorlaTo.Platform.ICore;
 using Unity;
-using DorlaTo.ModelEntities.Tree;
 using DorlaTo.MessageCenter.View;
 
 namespace DorlaTo.MessageCenter.Module

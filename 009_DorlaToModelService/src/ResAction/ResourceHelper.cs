@@ -14,9 +14,7 @@ using DorlaTo.ModelService.ServiceEventArgs;
 using DorlaTo.ModelService.Service;
 using DorlaTo.Common.Controls;
 using DorlaTo.Platform.Core.App;
-using DorlaTo.Common.Log;
 using DorlaTo.Platform.ICore;
-using DorlaTo.Common.CommonUtil.Path;
 
 namespace DorlaTo.ModelService.ResAction
 {

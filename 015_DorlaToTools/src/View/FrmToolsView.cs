@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using UCBook.BaseView;
 using DorlaTo.Common.Controls.CustomButton;
 using DorlaTo.Common.Controls.CustomList;
-using DorlaTo.Common.Utility;
 using DorlaTo.Core;
 using DorlaTo.Tools.VModel;
-using DorlaTo.Tools.Entity;
 using DorlaTo.Book.CustomControl;
 
 namespace DorlaTo.Tools.View

@@ -13,7 +13,7 @@ using log4net;
 
 namespace DorlaTo.Common.CharHelper
 {
-    public static class Win32Helper
+    public static partial class Win32Helper
     {
         #region Imports
 

@@ -41,3 +41,25 @@ namespace DorlaTo.Common.CharHelper
         WHITENESS = 0x00FF0062
     }
 }
+
+namespace DorlaTo.Common.CharHelper
+{
+    public static partial class Win32Helper
+    {
+        /// <summary>
+        /// 窗口消息
+        /// </summary>
+        public enum Messages
+        {
+            WM_NCLBUTTONDOWN = 0xA1
+        }
+
+        /// <summary>
+        /// 鼠标所在的窗口部位
+        /// </summary>
+        public enum HitTest
+        {
+            HTCAPTION = 2
+        }
+    }
+}

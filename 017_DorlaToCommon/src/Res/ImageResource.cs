@@ -19,7 +19,7 @@ namespace DorlaTo.Common.Res
             // img folder. The img argument may contain subfolders joined by backslashes, such as
             // "bookshelf\\navigation\\task_up.png". If it were rooted, Path.Combine would return
             // it unchanged and ignore the base folder.
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"img", img);
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"img", img.Replace('\\', Path.DirectorySeparatorChar));
             // DesignMode is a single static switch shared by every caller. Set it before any image
             // is loaded, because each property getter resolves its path afresh on every access.
             if (ImageResource.DesignMode)

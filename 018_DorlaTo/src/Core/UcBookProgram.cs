@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DorlaTo.Core.Properties;
 using log4net;
 using DorlaTo.Common.Global;
 using DorlaTo.Platform.Core.App;

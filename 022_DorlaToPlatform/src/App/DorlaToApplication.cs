@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Configuration;
+using DorlaTo.DataAccess;
+using DorlaTo.ICore.Dao;
 using DorlaTo.Platform.ICore;
 using Unity;
 using Unity.Injection;
@@ -33,6 +35,7 @@ namespace DorlaTo.Platform.Core.App {
             string host = MyApp.HostUri.OriginalString;
             container.RegisterType<WebClient>(new InjectionConstructor(host));
             container.RegisterType<WebClient>("PlatformWebClient", new InjectionConstructor(host));
+            container.RegisterType<IDataBaseTools, DBTools>("DBTools");
             container.RegisterType(typeof(AppBaseBootHandler), ConfigType("bootHandler"), new ContainerControlledLifetimeManager());
             return container;
         }
@@ -41,6 +44,7 @@ namespace DorlaTo.Platform.Core.App {
         /// 运行：登录成功后显示主窗体，注销时回到登录，取消登录时退出
         /// </summary>
         public void Run() {
+            log4net.Config.XmlConfigurator.Configure();
             System.Windows.Forms.Application.EnableVisualStyles();
             IUnityContainer container = Initialize(this);
             AppBaseBootHandler boot = container.Resolve<AppBaseBootHandler>();

@@ -41,14 +41,32 @@ namespace DorlaTo.Platform.Core.App {
     }
 
     /// <summary>
-    /// 主题：主窗体背景色的名称
+    /// 主题：名称为皮肤色板的序号（从 1 开始）
     /// </summary>
     public class ThemeContext {
+        /// <summary>
+        /// 皮肤色板
+        /// </summary>
+        public static readonly System.Drawing.Color[] Palette = {
+            System.Drawing.Color.FromArgb(0, 102, 204), System.Drawing.Color.FromArgb(0, 153, 153), System.Drawing.Color.FromArgb(51, 153, 51),
+            System.Drawing.Color.FromArgb(204, 102, 0), System.Drawing.Color.FromArgb(153, 51, 102), System.Drawing.Color.FromArgb(64, 64, 64)
+        };
+
         public event EventHandler ThemeChanged;
         string _themeName;
         public string ThemeName {
             get { return _themeName; }
             set { _themeName = value; ThemeChanged?.Invoke(this, EventArgs.Empty); }
+        }
+
+        /// <summary>
+        /// 当前主题的颜色；主题名不是色板序号时为空
+        /// </summary>
+        public System.Drawing.Color? ThemeColor {
+            get {
+                int index;
+                return int.TryParse(_themeName, out index) && index >= 1 && index <= Palette.Length ? Palette[index - 1] : (System.Drawing.Color?)null;
+            }
         }
     }
 

@@ -46,7 +46,7 @@ namespace DorlaTo.Platform.Core.App {
     /// 平台的应答：{"success":bool,"errorCode":string,"data":{...}}，实体取自 data
     /// </summary>
     public class WebResponse<T> {
-        JObject _body;
+        JToken _body;
 
         public ResponseStatus ResponseStatus { get; internal set; }
         public HttpStatusCode StatusCode { get; internal set; }
@@ -64,15 +64,15 @@ namespace DorlaTo.Platform.Core.App {
             JObject envelope = JObject.Parse(response.Content);
             AccessSccuessed = (bool?)envelope["success"] ?? false;
             PlatformError = (string)envelope["errorCode"];
-            _body = envelope["data"] as JObject;
-            if (_body != null) Entity = _body.ToObject<T>();
+            _body = envelope["data"];
+            if (_body != null && _body.Type != JTokenType.Null) Entity = _body.ToObject<T>();
         }
 
         /// <summary>
         /// 应答数据中指定名称的值
         /// </summary>
         public TValue GetPropertieFromBody<TValue>(string name) {
-            JToken token = _body == null ? null : _body[name];
+            JToken token = _body is JObject ? _body[name] : null;
             return token == null || token.Type == JTokenType.Null ? default(TValue) : token.ToObject<TValue>();
         }
     }
@@ -146,13 +146,20 @@ namespace DorlaTo.Platform.Core.App {
         }
 
         public WebResponse<T> Execute<T>(WebRequest request) {
+            WebResponse<T> response = new WebResponse<T>();
+            response.Read(Execute(request));
+            return response;
+        }
+
+        /// <summary>
+        /// 发送请求，返回原始的应答
+        /// </summary>
+        public IRestResponse Execute(WebRequest request) {
             RestClient client = new RestClient(BaseUrl);
             client.CookieContainer = _cookies;
             if (WebProxy != null) client.Proxy = WebProxy;
             client.Timeout = 30000;
-            WebResponse<T> response = new WebResponse<T>();
-            response.Read(client.Execute(request.Request));
-            return response;
+            return client.Execute(request.Request);
         }
     }
 }

@@ -483,7 +483,7 @@ namespace DorlaTo.Core.Models
             request.AddWebParam("pwd", password);
 
             //判断如果版本是CS4x则传一个参数
-            if (XmlHelper.XMlHelperForVType.Instance.VersionType== "common4x")
+            if (Common.XmlHelper.XMlHelperForVType.Instance.VersionType== "common4x")
             {
                 request.AddWebParam("version", "v4");
             }

@@ -5,15 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using DorlaTo.Common.Controls.CustomButton;
-using DorlaTo.Common.Enums;
-using DorlaTo.Common.Cache;
 using DorlaTo.Common.Controls;
-using DorlaTo.Common.Cryptography;
 using DorlaTo.Common.Global;
-using DorlaTo.Common.Security;
-using DorlaTo.Common.Threading;
 using DorlaTo.Core.View;
-using DorlaTo.Model.Dto;
 using DorlaTo.ModelService.Service;
 using DorlaTo.Platform.Core.App;
 using DorlaTo.Platform.Core.Command;
@@ -26,7 +20,6 @@ using log4net;
 using Unity;
 using IRun;
 using Timer = System.Windows.Forms.Timer;
-using ModelLocateService = DorlaTo.ModelService.Service.ModelLocateService;
 
 namespace DorlaTo.Core.VModel
 {

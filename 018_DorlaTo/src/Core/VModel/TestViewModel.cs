@@ -4,7 +4,6 @@ using DorlaTo.Core.Models;
 using System.Windows.Forms;
 using DorlaTo.Platform.Core.Command;
 using DorlaTo.Platform.Core;
-using DorlaTo.Platform.Core.Event;
 using DorlaTo.Platform.ICore;
 
 namespace DorlaTo.Core.VModel

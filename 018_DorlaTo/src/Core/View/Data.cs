@@ -1,4 +1,3 @@
-using PrinoTor.UCBook.Common;
 
 namespace DorlaTo.Core.View
 {

@@ -3,17 +3,10 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using log4net;
-using DorlaTo.Common.Log;
-using DorlaTo.Platform.Core.Auth;
 using DorlaTo.Platform.Core.App;
-using DorlaTo.Core.ViewModel;
 using DorlaTo.Common.Global;
-using DorlaTo.Platform.Core.MyMessageBox;
 using System.IO;
-using DorlaTo.ModelService.ViewServices;
-using DorlaTo.Define.Classes;
 using DorlaTo.Common.Controls;
-using DorlaTo.Define.Enums;
 
 namespace DorlaTo.Core.View
 {

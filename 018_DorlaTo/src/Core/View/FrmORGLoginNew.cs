@@ -15,7 +15,6 @@ using DorlaTo.Core.Controls;
 using DorlaTo.Platform.Core.Command;
 using DorlaTo.Common.Extension;
 using DorlaTo.Common.Res;
-using DorlaTo.Book.Core.ControlLocator;
 using DorlaTo.Book.CustomControl;
 using DorlaTo.Model;
 using DorlaTo.Platform.Core.Service;

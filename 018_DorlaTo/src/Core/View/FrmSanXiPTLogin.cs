@@ -3,20 +3,10 @@ using System.Drawing;
 using System.Linq;
 using System.Net;
 using DorlaTo.Book.CustomControl;
-using DorlaTo.Common.Ado.SqLite;
-using DorlaTo.Common.AutoUpgrade;
 using DorlaTo.Common.CharHelper;
-using DorlaTo.Core.Properties;
 using DorlaTo.Core.FenvivioOauth;
-using DorlaTo.Core.View.Customers;
-using DorlaTo.Core.View.Customers.Customers;
 using DorlaTo.Core.VModel;
 using DorlaTo.Define;
-using DorlaTo.ErrorTrace;
-using DorlaTo.HttpManager.NormalApi;
-using DorlaTo.ModelService.Interface;
-using DorlaTo.ModelService.Server;
-using DorlaTo.Platform.DailyLog;
 using System.Windows.Forms;
 
 namespace DorlaTo.Core.View
@@ -557,7 +547,7 @@ namespace DorlaTo.Core.View
             this.TopMost = topMost;
         }
 
-        protected override void WndProc(ref Message m)
+        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             // WM_SHOWME is handled here and not passed to the base WndProc. Every other message
             // goes to the base.

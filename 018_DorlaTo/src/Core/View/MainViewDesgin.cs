@@ -1,7 +1,6 @@
 #region using
 
 using System.Windows.Forms;
-using PrinoTor.UCBook.Common;
 using DorlaTo.Core.VModel;
 using DorlaTo.Platform.Core.MVVM;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DorlaTo.Common.Model;
 using DorlaTo.Common.Res;
 
 

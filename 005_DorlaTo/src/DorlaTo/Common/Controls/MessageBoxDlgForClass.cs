@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using DorlaTo.Common.Controls.CustomButton;
-using DorlaTo.Common.Lang;
 using DorlaTo.Common.Res;
-using DorlaTo.Common.Tools;
 
 namespace DorlaTo.Common.Controls
 {
@@ -30,6 +28,9 @@ namespace DorlaTo.Common.Controls
     Warning=9,
     Yes=10,
     Asterisk=11,
+    Ok=OK,
+    Info=Asterisk,
+    Information=Asterisk,
   }
 
     /// <summary>

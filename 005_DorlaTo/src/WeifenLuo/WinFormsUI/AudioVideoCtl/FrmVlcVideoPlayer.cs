@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms.Design;
 using System.IO;
 using System.ComponentModel.Design.Serialization;
-using OrgManager.UCBook.Common.Controls;
 
 namespace WeifenLuo.WinFormsUI.AudioVideoCtl
 {

@@ -11,9 +11,9 @@ using EmitMapper;
 using System.Linq.Expressions;
 using CoolCode.Data.Linq;
 using LinqKit;
+using LinqKit.Core;
 using log4net;
 using DorlaTo.Model.Database;
-using DorlaTo.ICore.PublicEnum;
 using DorlaTo.Common.FastReflectionLib;
 using System.Transactions;
 

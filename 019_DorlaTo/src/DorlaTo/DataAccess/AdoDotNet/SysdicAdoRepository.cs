@@ -11,7 +11,6 @@ using System.Transactions;
 using EmitMapper;
 using DorlaTo.Common.FastReflectionLib;
 using LinqKit;
-using System.Data.SQLite;
 
 namespace DorlaTo.DataAccess.AdoDotNet
 {

@@ -6,13 +6,6 @@ using System.Drawing;
 
 namespace DorlaTo.Common.Controls.ImageViewer
 {
-    using DorlaTo.Common.Controls.AlertControl;
-    using DorlaTo.Common.ExtendMethod;
-    using DorlaTo.Common.Net;
-    using DorlaTo.Common.Net.Commond;
-    using DorlaTo.Common.Net.Configure;
-    using DorlaTo.Common.Utils;
-    using DorlaTo.Common.Net.Handler;
     public partial class CustomImageView: UserControl
     {
         public event Action<string> EventViewImage;

@@ -1,0 +1,119 @@
+// Stand-in for the modified MyDownloader library (not served by any registry): a downloader that
+// fetches one location (ftp:// with credentials, or http://) into a local file, can be paused with
+// Close, and reports its state. Only the members the client calls.
+using System;
+using System.IO;
+using System.Net;
+using System.Threading;
+using DorlaTo.ICore.ITransfer;
+
+namespace MyDownloader.Core
+{
+    public enum DownloaderState
+    {
+        NeedToPrepare,
+        Preparing,
+        Prepared,
+        Working,
+        Pausing,
+        Paused,
+        Ended,
+        EndedWithError
+    }
+
+    public static class SettingsDefault
+    {
+        public static int MaxSegments { get; set; } = 4;
+    }
+
+    public class ResourceLocation
+    {
+        public string URL { get; set; }
+        public bool Authenticate { get; set; }
+        public string Login { get; set; }
+        public string Password { get; set; }
+
+        /// <summary>Checks that the address has a protocol this downloader serves.</summary>
+        public void BindProtocolProviderType()
+        {
+            string scheme = new Uri(URL).Scheme;
+            if (scheme != Uri.UriSchemeFtp && scheme != Uri.UriSchemeHttp && scheme != Uri.UriSchemeHttps)
+                throw new NotSupportedException(scheme);
+        }
+    }
+
+    public class Downloader : FtpBase
+    {
+        ResourceLocation _location;
+        string _localFile;
+
+        public Thread MainThread { get; set; }
+        public DownloaderState State { get; private set; } = DownloaderState.NeedToPrepare;
+        public long FileSize { get; private set; }
+
+        public void InitialData(ResourceLocation location, ResourceLocation[] mirrors, string localFile, int segments)
+        {
+            _location = location;
+            _localFile = localFile;
+            State = DownloaderState.Prepared;
+        }
+
+        /// <summary>Downloads until done (Ended) or paused by Close (Paused); other failures throw.</summary>
+        public void Start()
+        {
+            Closed = false;
+            State = DownloaderState.Working;
+            WebRequest request = WebRequest.Create(_location.URL);
+            if (_location.Authenticate) request.Credentials = new NetworkCredential(_location.Login, _location.Password);
+            FtpWebRequest ftp = request as FtpWebRequest;
+            long total = -1;
+            if (ftp != null)
+            {
+                FtpWebRequest sizeRequest = (FtpWebRequest)WebRequest.Create(_location.URL);
+                sizeRequest.Credentials = request.Credentials;
+                sizeRequest.Method = WebRequestMethods.Ftp.GetFileSize;
+                using (WebResponse r = sizeRequest.GetResponse()) total = r.ContentLength;
+                ftp.Method = WebRequestMethods.Ftp.DownloadFile;
+                ftp.UseBinary = true;
+            }
+            try
+            {
+                using (WebResponse response = request.GetResponse())
+                using (Stream remote = response.GetResponseStream())
+                using (FileStream local = File.Create(_localFile))
+                {
+                    FileSize = Copy(remote, local, total > 0 ? total : response.ContentLength);
+                }
+                State = DownloaderState.Ended;
+            }
+            catch (OperationCanceledException)
+            {
+                State = DownloaderState.Paused;
+            }
+            catch (Exception)
+            {
+                State = Closed ? DownloaderState.Paused : DownloaderState.EndedWithError;
+                if (!Closed) throw;
+            }
+        }
+    }
+}
+
+namespace MyDownloader.Core.Extensions
+{
+    public interface IExtension
+    {
+        string Name { get; }
+    }
+}
+
+namespace MyDownloader.Extension.Protocols
+{
+    public class HttpFtpProtocolExtension : MyDownloader.Core.Extensions.IExtension
+    {
+        public string Name
+        {
+            get { return "HTTP/FTP"; }
+        }
+    }
+}
