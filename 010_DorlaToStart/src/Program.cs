@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Runtime.Remoting;
@@ -28,7 +29,10 @@ namespace DorlaTo.Start {
                 if (proxy != null) proxy.ExeDomain = domain;
                 RunningDomain.Current = domain;
                 domain.SetData(Utils.TYPEFULLNAME, app.Type);
-                domain.SetData(Utils.PARAMTERS, app.Params);
+                Dictionary<string, string> parameters = new Dictionary<string, string>();
+                if (app.Params != null)
+                    foreach (Param param in app.Params) parameters[param.Key] = param.Value;
+                domain.SetData(Utils.PARAMTERS, parameters);
                 domain.SetData(Utils.RUNTIMEMESSAGE, message);
                 domain.DoCallBack(Run);
             }

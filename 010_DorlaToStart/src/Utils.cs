@@ -107,7 +107,19 @@ namespace DorlaTo.Start {
         /// RegisterWindowMessage gives the same id for the same string in every process, so the
         /// running copy and a new copy agree on WM_SHOWME. Zero means registration failed.
         /// </summary>
-        public static readonly int WM_SHOWME = Utils.RegisterWindowMessageSafe("WM_SHOWME");
+        public static readonly int WM_SHOWME = RegisterShowMe();
+
+        /// <summary>
+        /// Where user32 is missing (not Windows) the message stays unregistered, so the launcher
+        /// still starts.
+        /// </summary>
+        private static int RegisterShowMe() {
+            try {
+                return Utils.RegisterWindowMessageSafe("WM_SHOWME");
+            } catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) {
+                return 0;
+            }
+        }
 
         /// <summary>
         /// 向客户端发送消息

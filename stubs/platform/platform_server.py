@@ -1,0 +1,214 @@
+#!/usr/bin/env python3
+"""Stand-in for the education platform's server (the real one cannot be had here).
+
+It answers the client's appRequest interfaces from its own data file (platform_data.json),
+computing each answer from the request and that data, and serves the web pages that the
+client's module views open as plain pages. Its sign-in part is a plain stand-in.
+
+Wire format: the client POSTs a form to /appRequest with the interface name in
+_APP_INTERFACE_ID and the interface's parameters; the answer is JSON
+{"success": bool, "errorCode": str or null, "data": ...}.
+
+Usage: platform_server.py [--port N] [--data FILE] [--ftp-host H --ftp-port P --ftp-root DIR]
+"""
+import argparse, base64, cgi, datetime, html, io, json, os, secrets, sys, threading
+from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
+from urllib.parse import parse_qs, urlparse
+
+LOCK = threading.Lock()
+
+
+class Platform:
+    def __init__(self, data, ftp):
+        self.data = data
+        self.ftp = ftp
+        self.sessions = {}      # account -> CASTGC of its current sign-in
+        self.calls = []         # interface names in the order they were called
+
+    # -- helpers -------------------------------------------------------------------------
+    def user(self, symbol):
+        symbol = (symbol or "").lower()
+        for u in self.data["users"]:
+            if symbol in (u["account"].lower(), u.get("cellphone", "").lower(), u.get("mail", "").lower()):
+                return u
+        return None
+
+    def org(self, org_id):
+        return next((o for o in self.data["organisations"] if o["id"] == org_id), {})
+
+    @staticmethod
+    def ok(data):
+        return {"success": True, "errorCode": None, "data": data}
+
+    @staticmethod
+    def error(code):
+        return {"success": False, "errorCode": code, "data": None}
+
+    # -- sign-in -------------------------------------------------------------------------
+    def auth_logined(self, p):
+        u = self.user(p.get("sybmol"))
+        return self.ok({"result": 1 if u and u["account"] in self.sessions else 0})
+
+    def auth_login(self, p):
+        u = self.user(p.get("symbol"))
+        if u is None:
+            return self.error("1")
+        if u["password"] != p.get("pwd"):
+            return self.error("2")
+        status = {0: "6", 2: "5", 3: "4"}.get(u["account_status"])
+        if status:
+            return self.error(status)
+        today = datetime.date.today()
+        if datetime.date.fromisoformat(u["deadline_start"]) > today:
+            return self.error("7")
+        token = secrets.token_hex(16)
+        self.sessions[u["account"]] = token
+        org = self.org(u["org_id"])
+        data = {
+            "user_id": u["id"], "account": u["account"], "name": u["name"], "user_type": u["user_type"],
+            "account_status": u["account_status"], "account_type": u["account_type"],
+            "org_id": u["org_id"], "org_name": org.get("name"), "org_account": org.get("account"),
+            "cellphone": u.get("cellphone"), "mail": u.get("mail"), "area_ids": u.get("area_ids"),
+            "area_names": u.get("area_names"), "cellphone_valid": 1 if u.get("cellphone") else 0,
+            "mail_valid": 1 if u.get("mail") else 0, "created_date": "2020-01-01 00:00:00",
+            "deadline_start_date": u["deadline_start"] + "T00:00:00",
+            "deadline_end_date": u["deadline_end"] + "T00:00:00",
+            "currentdate": today.isoformat() + "T00:00:00",
+            "domain": self.base + "cas/", "CASTGC": token, "serversessionId": "S" + token,
+            "CASPRIVACY": "", "jsessionid": "J" + token,
+            "item": base64.b64encode(b"logo").decode(),
+        }
+        return self.ok(data)
+
+    def auth_heart(self, p):
+        current = self.sessions.get(p.get("account"))
+        return self.ok({"result": 1 if current and current == p.get("CASTGC") else 0})
+
+    def auth_logout(self, p):
+        for account, token in list(self.sessions.items()):
+            if token == p.get("CASTGC"):
+                del self.sessions[account]
+                return self.ok({"result": 1})
+        return self.error("9")
+
+    def ac_getAllSecurityQuestionOption(self, p):
+        return self.ok({"rs": self.data["securityQuestions"]})
+
+    def ac_checkAccountUnique(self, p):
+        taken = any(u["account"].lower() == (p.get("account") or "").lower() and u["account"] != p.get("orgAccount")
+                    for u in self.data["users"])
+        return self.ok({"result": not taken})
+
+    def ac_accountActivation(self, p):
+        u = self.user(p.get("orgAccount"))
+        questions = {q["id"] for q in self.data["securityQuestions"]}
+        if u is None or u["account_status"] != 0 or int(p.get("sysQuestionId") or 0) not in questions \
+                or not p.get("sysSecurityAnswer") or not p.get("password"):
+            return self.ok({"result": False})
+        u.update(account=p.get("account") or u["account"], name=p.get("name") or u["name"],
+                 password=p["password"], account_status=1)
+        return self.ok({"result": True})
+
+    def org_info(self, p):
+        return self.ok({"_APP_RESULT_OPT_CODE": 110, "org": {"orgType": 940}})
+
+    # -- modules -------------------------------------------------------------------------
+    def auth_getRolesByUserID(self, p):
+        return self.ok(self.data["roles"])
+
+    def an_ListAnnouncementMapByParam(self, p):
+        org = p.get("orgId")
+        rows = [n for n in self.data["notices"] if not org or n["orgId"] == org]
+        return self.ok({"_APP_RESULT_OPT_CODE": 110, "_APP_RESULT_LIST": rows, "result": rows})
+
+    def sync_ClientMetaData(self, p):
+        return self.ok({"result": self.data["dictionary"]})
+
+    # -- dispatch ------------------------------------------------------------------------
+    def handle(self, params):
+        name = params.get("_APP_INTERFACE_ID", "")
+        with LOCK:
+            self.calls.append(name)
+            handler = getattr(self, name, None)
+            if handler is None or name.startswith("_"):
+                return self.error("404")
+            return handler(params)
+
+
+def make_handler(platform):
+    class Handler(BaseHTTPRequestHandler):
+        def log_message(self, fmt, *args):
+            pass
+
+        def send(self, code, body, ctype):
+            data = body.encode("utf-8") if isinstance(body, str) else body
+            self.send_response(code)
+            self.send_header("Content-Type", ctype)
+            self.send_header("Content-Length", str(len(data)))
+            self.end_headers()
+            self.wfile.write(data)
+
+        def form(self):
+            length = int(self.headers.get("Content-Length") or 0)
+            ctype = self.headers.get("Content-Type", "")
+            if ctype.startswith("multipart/form-data"):
+                fs = cgi.FieldStorage(fp=io.BytesIO(self.rfile.read(length)), headers=self.headers,
+                                      environ={"REQUEST_METHOD": "POST", "CONTENT_TYPE": ctype})
+                return {k: (fs[k].value if not fs[k].filename else fs[k].value) for k in fs.keys()}
+            params = parse_qs(self.rfile.read(length).decode("utf-8"), keep_blank_values=True)
+            params.update(parse_qs(urlparse(self.path).query, keep_blank_values=True))
+            return {k: v[0] for k, v in params.items()}
+
+        def do_POST(self):
+            path = urlparse(self.path).path
+            params = self.form()
+            if path.endswith("/appRequest"):
+                self.send(200, json.dumps(platform.handle(params)), "application/json; charset=utf-8")
+            elif path.endswith("/authcenter/login"):
+                self.send(200, json.dumps(platform.authcenter(params)), "application/json; charset=utf-8")
+            else:
+                self.do_GET()
+
+        def do_GET(self):
+            path = urlparse(self.path).path
+            with LOCK:
+                platform.calls.append(path)
+            if path.endswith("/version.xml"):
+                body = '<?xml version="1.0" encoding="utf-8"?><milanix><products version="%s"/></milanix>' % platform.data["version"]
+                self.send(200, body, "text/xml; charset=utf-8")
+            else:
+                page = "<html><head><title>%s</title></head><body><h1>%s</h1></body></html>" % ((html.escape(path),) * 2)
+                self.send(200, page, "text/html; charset=utf-8")
+    return Handler
+
+
+def authcenter(self, p):
+    """Third-party auth centre of the Common branch (plain stand-in): same users, same passwords."""
+    u = self.user(p.get("account"))
+    if u is None:
+        return {"result": False, "message": "user not found"}
+    return {"result": True, "guid": secrets.token_hex(8), "message": "",
+            "user": {"id": u["id"], "name": u["name"], "guid": "", "loginname": u["account"], "email": u.get("mail", ""),
+                     "attrMap": {"IDENTIFY": 1 if u["user_type"] == 27 else 2}}}
+
+
+Platform.authcenter = authcenter
+
+
+def serve(port, data_file, ftp=None):
+    with open(data_file, encoding="utf-8") as f:
+        data = json.load(f)
+    platform = Platform(data, ftp or {})
+    server = ThreadingHTTPServer(("127.0.0.1", port), make_handler(platform))
+    platform.base = "http://127.0.0.1:%d/" % server.server_address[1]
+    return server, platform
+
+
+if __name__ == "__main__":
+    ap = argparse.ArgumentParser()
+    ap.add_argument("--port", type=int, default=18080)
+    ap.add_argument("--data", default=os.path.join(os.path.dirname(os.path.abspath(__file__)), "platform_data.json"))
+    args = ap.parse_args()
+    server, _ = serve(args.port, args.data)
+    print("platform stand-in on http://127.0.0.1:%d/" % server.server_address[1], flush=True)
+    server.serve_forever()
