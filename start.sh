@@ -5,7 +5,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 python3 stubs/platform/platform_server.py --port 18080 &
 SERVER=$!
-trap 'kill $SERVER 2>/dev/null' EXIT
+trap 'kill $SERVER 2>/dev/null' EXIT INT TERM
 sleep 1
 if [ -n "$DISPLAY" ]; then
   mono out/DorlaTo.Start.exe "$@"

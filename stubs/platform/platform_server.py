@@ -171,9 +171,12 @@ def make_handler(platform):
 
         def do_GET(self):
             path = urlparse(self.path).path
-            with LOCK:
-                platform.calls.append(path)
-            if path.endswith("/version.xml"):
+            if path != "/_calls":
+                with LOCK:
+                    platform.calls.append(path)
+            if path == "/_calls":
+                self.send(200, json.dumps(platform.calls), "application/json")
+            elif path.endswith("/version.xml"):
                 body = '<?xml version="1.0" encoding="utf-8"?><milanix><products version="%s"/></milanix>' % platform.data["version"]
                 self.send(200, body, "text/xml; charset=utf-8")
             else:
