@@ -4,7 +4,9 @@ using System.IO;
 using System.Net;
 using WebClient = DorlaTo.Platform.Core.App.WebClient;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using DorlaTo.Core;
 using DorlaTo.Common.Global;
 using DorlaTo.Platform.Core.App;
 using Xunit;
@@ -28,6 +30,7 @@ namespace DorlaTo.Tests {
                 Path.Combine(TestPaths.Repo, "stubs", "platform", "platform_server.py"), Port, DataFile)) { UseShellExecute = false });
             WaitForServer();
             ResetDatabase();
+            log4net.Config.XmlConfigurator.Configure();
             DorlaToApplication.Initialize(new AppBase());
             WebClient.SetCookieDomain(MyApp.HostUri.OriginalString);
             MyApp.Instance.SetStaticObject(new GlobalVariant());
@@ -54,6 +57,17 @@ namespace DorlaTo.Tests {
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db");
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(TestPaths.Repo, "018_DorlaTo", "install", "db", "UClass3.0Client.db3"), Path.Combine(dir, "UClass3.0Client.db3"), true);
+        }
+
+        /// <summary>
+        /// A fresh database and the default settings, as LoginBoot sets them before sign-in.
+        /// </summary>
+        public static void ResetSettings() {
+            ResetDatabase();
+            GlobalVariant.Instance.User = null;
+            LoginBoot boot = new LoginBoot();
+            foreach (string step in new[] { "SetDefalutUserConfig", "SetDefalutSystemConfig" })
+                typeof(LoginBoot).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boot, null);
         }
 
         public void Dispose() {

@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DorlaTo.Common.Global;
+using DorlaTo.Core.VModel;
+using DorlaTo.Model.Database;
+using DorlaTo.Register.FirstLogin;
+using Xunit;
+using WebClient = DorlaTo.Platform.Core.App.WebClient;
+
+namespace DorlaTo.Tests {
+    [Collection("platform")]
+    public class SignInTests {
+        readonly PlatformFixture _platform;
+
+        public SignInTests(PlatformFixture platform) {
+            _platform = platform;
+            PlatformFixture.ResetSettings();
+        }
+
+        static string SignIn(LoginViewModel vm, string account, string password) {
+            string result = null;
+            vm.Account = account;
+            vm.Password = password;
+            vm.Logined += r => result = r;
+            vm.LoginHandler();
+            return result;
+        }
+
+        static app_user Stored(LoginViewModel vm, string id) {
+            app_user user;
+            return vm.Repository.TryGetUser(u => u.id == id, out user) ? user : null;
+        }
+
+        [Fact]
+        public void TeacherSignsInAndIsStoredWithItsFlags() {
+            LoginViewModel vm = new LoginViewModel { Auto = true, RemberPassword = true };
+            Assert.Equal("ok", SignIn(vm, "teacher1", "pass123"));
+
+            app_user user = Stored(vm, "u1001");
+            Assert.Equal("teacher1", user.account);
+            Assert.Equal(1L, user.auto_login);
+            Assert.Equal(1L, user.remember_password);
+            Assert.Equal(LoginViewModel.EncropyPassword("pass123"), user.password);
+            Assert.Equal("teacher1", GlobalVariant.Instance.SystemConfig.LastLoginUserAccount);
+            Assert.NotNull(WebClient.Cookies.GetCookies(WebClient.CasUri)["CASTGC"]);
+        }
+
+        [Theory]
+        [InlineData("teacher1", "wrong", "密码错误，请重新输入")]
+        [InlineData("nobody", "pass123", "账号不存在")]
+        [InlineData("frozen1", "pass123", "用户冻结")]
+        [InlineData("student1", "pass123", "不是老师帐号不允许登录")]
+        [InlineData("expired1", "pass123", "账号到期客户端无法登录.")]
+        public void RefusedSignInGivesTheCodesMessageAndStoresNoUser(string account, string password, string message) {
+            LoginViewModel vm = new LoginViewModel();
+            Assert.Equal(message, SignIn(vm, account, password));
+            Assert.Empty(vm.Repository.GetUsersByCriteria(u => u.account == account));
+        }
+
+        [Fact]
+        public void EmptyPasswordIsRefusedBeforeAnyRequest() {
+            int before = PlatformCalls();
+            Assert.Equal("请输入密码再登录", SignIn(new LoginViewModel(), "teacher1", ""));
+            Assert.Equal(before, PlatformCalls());
+        }
+
+        int PlatformCalls() {
+            using (System.Net.WebClient client = new System.Net.WebClient())
+                return client.DownloadString(_platform.Url("_calls")).Split(',').Length;
+        }
+
+        static void Set(Form form, string field, string text) {
+            ((Control)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Text = text;
+        }
+
+        [Fact]
+        public void NotActivatedAccountIsActivatedThroughTheFirstSignInView() {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) => {
+                FrmFirstView view = Application.OpenForms.OfType<FrmFirstView>().FirstOrDefault();
+                if (view == null || !view.Visible) return;
+                timer.Stop();
+                Set(view, "acountTxt", "newteacher");
+                Set(view, "nameTxt", "张老师");
+                Set(view, "passwordTxt", "secret99");
+                Set(view, "repeatPasswordTxt", "secret99");
+                Set(view, "passwordProtectedAnswerTxt", "school");
+                ((Control)view.GetType().GetField("okBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view)).GetType()
+                    .GetMethod("PerformClick").Invoke(view.GetType().GetField("okBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view), null);
+            };
+            timer.Start();
+            LoginViewModel vm = new LoginViewModel();
+            Assert.True(vm.Authentication("new1", "pass123", false, false), vm.ErrorMessage);
+            Assert.Equal("newteacher", Stored(vm, "u1004").account);
+        }
+    }
+}
