@@ -61,8 +61,8 @@ namespace DorlaTo.Homepage
         /// working directory.
         /// </summary>
         private static readonly string _basicpath = AppDomain.CurrentDomain.BaseDirectory;
-        private static readonly string _basicimg = System.IO.Path.Combine(_basicpath, @"img\homePage");
-        private static readonly string _basicconfig = System.IO.Path.Combine(_basicpath, @"config\homePage");
+        private static readonly string _basicimg = System.IO.Path.Combine(_basicpath, "img", "homePage");
+        private static readonly string _basicconfig = System.IO.Path.Combine(_basicpath, "config", "homePage");
         #region 静态变量
 
         /// <summary>
@@ -78,6 +78,10 @@ namespace DorlaTo.Homepage
         /// </summary>
         public static readonly string Ranks_ResourceUploadImg = System.IO.Path.Combine(_basicimg, "Ranks_ResourceUpload.png");
         /// <summary>
+        /// 资源下载img
+        /// </summary>
+        public static readonly string Ranks_ResourceDownloadImg = System.IO.Path.Combine(_basicimg, "Ranks_ResourceDownload.png");
+        /// <summary>
         /// 资源推荐img
         /// </summary>
         public static readonly string Ranks_ResourceRecommendImg = System.IO.Path.Combine(_basicimg, "Ranks_ResourceRecommend.png");
@@ -90,7 +94,7 @@ namespace DorlaTo.Homepage
         /// <summary>
         /// 天气内部img
         /// </summary>
-        public static readonly string WeatherImg = System.IO.Path.Combine(_basicpath, @"img\weather");
+        public static readonly string WeatherImg = System.IO.Path.Combine(_basicpath, "img", "weather");
         /// <summary>
         /// 课程配置
         /// </summary>

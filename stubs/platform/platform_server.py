@@ -16,6 +16,7 @@ from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlparse
 
 LOCK = threading.Lock()
+LOGO = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAAC0lEQVR4nGNgAAIAAAUAAXpeqz8AAAAASUVORK5CYII="  # the users' head image: a 1x1 PNG
 
 
 class Platform:
@@ -76,7 +77,7 @@ class Platform:
             "currentdate": today.isoformat() + "T00:00:00",
             "domain": self.base + "cas/", "CASTGC": token, "serversessionId": "S" + token,
             "CASPRIVACY": "", "jsessionid": "J" + token,
-            "item": base64.b64encode(b"logo").decode(),
+            "item": LOGO,
         }
         return self.ok(data)
 
@@ -117,9 +118,8 @@ class Platform:
         return self.ok(self.data["roles"])
 
     def an_ListAnnouncementMapByParam(self, p):
-        org = p.get("orgId")
-        rows = [n for n in self.data["notices"] if not org or n["orgId"] == org]
-        return self.ok({"_APP_RESULT_OPT_CODE": 110, "_APP_RESULT_LIST": rows, "result": rows})
+        rows = [n for n in self.data["notices"] if n["orgId"] == p.get("orgID")]
+        return self.ok(rows[:int(p.get("viewNum") or len(rows))])
 
     def sync_ClientMetaData(self, p):
         return self.ok({"result": self.data["dictionary"]})

@@ -20,7 +20,7 @@ namespace DorlaTo.Homepage.UI
     public class UcHomeNewPage : UserControl
     {
         private System.ComponentModel.IContainer components;
-        private RoundPanel pnluserInfoleft;
+        private DorlaTo.Common.Controls.CustomPanle.PanleLinear pnluserInfoleft;
         private System.Windows.Forms.Panel pnlleftSum;
         private System.Windows.Forms.Panel pnlrightUpload;
         private System.Windows.Forms.Panel pnlmiddleTongJi;
@@ -152,7 +152,7 @@ namespace DorlaTo.Homepage.UI
             this.panel6 = new System.Windows.Forms.Panel();
             this.pnRightMessaget = new System.Windows.Forms.Panel();
             this.pboxMessageMore = new System.Windows.Forms.PictureBox();
-            this.pnluserInfoleft = new RoundPanel();
+            this.pnluserInfoleft = new DorlaTo.Common.Controls.CustomPanle.PanleLinear();
             this.pnlrightUpload.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pboxResMore)).BeginInit();
             this.panel6.SuspendLayout();

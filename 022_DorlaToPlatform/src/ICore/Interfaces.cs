@@ -29,3 +29,13 @@ namespace DorlaTo.Platform.ICore {
         void SetProgressValue(int interval);
     }
 }
+
+namespace DorlaTo.ICore {
+    /// <summary>
+    /// 所在城市的天气
+    /// </summary>
+    public interface IWeather {
+        string WeatherInfo { get; }
+        void GetLocalCityWeather();
+    }
+}

@@ -41,7 +41,7 @@ namespace DorlaTo.Common.Global
         /// <summary>
         /// The _proLogin time
         /// </summary>
-        private string _proLoginTime;
+        private string _proLoginTime = "";
 
         /// <summary>
         /// The _res platform user
