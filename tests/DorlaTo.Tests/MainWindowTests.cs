@@ -4,6 +4,8 @@ using DorlaTo.Common;
 using DorlaTo.Common.Controls;
 using DorlaTo.Common.Controls.CustomButton;
 using DorlaTo.Common.Global;
+using DorlaTo.Core;
+using System.Reflection;
 using DorlaTo.Core.View;
 using DorlaTo.MessageCenter.View;
 using DorlaTo.Platform.Core.App;
@@ -41,6 +43,33 @@ namespace DorlaTo.Tests {
             Assert.True(shell.IsDisposed || !shell.Visible);
             MyApp.Runtime.IsRestart = false;
             MyApp.Runtime.EnableAutoLogin = true;
+        }
+
+        [Fact]
+        public void HeartbeatAfterASignInElsewhereRaisesThePromptWhoseSignInAgainLogsOut() {
+            Form3 shell = Shell.Open();
+            MessageBoxDlg prompt = null;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) => {
+                prompt = Application.OpenForms.OfType<MessageBoxDlg>().FirstOrDefault();
+                if (prompt == null) return;
+                answer.Stop();
+                prompt.DialogResult = DialogResult.OK;
+            };
+            try {
+                using (System.Net.WebClient elsewhere = new System.Net.WebClient())
+                    elsewhere.UploadString(MyApp.HostUri + "appRequest", "_APP_INTERFACE_ID=auth_login&symbol=teacher1&pwd=pass123");
+                answer.Start();
+                typeof(LoginBoot).GetMethod("_timer_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new LoginBoot(), new object[] { null, null });
+                for (int i = 0; i < 20 && !MyApp.Runtime.IsRestart; i++) Shell.Pump();
+                Assert.NotNull(prompt);
+                Assert.True(MyApp.Runtime.IsRestart);
+            } finally {
+                answer.Stop();
+                MyApp.Runtime.IsRestart = false;
+                MyApp.Runtime.EnableAutoLogin = true;
+                Shell.Close(shell);
+            }
         }
 
         [Theory]
