@@ -1,11 +1,17 @@
 #!/bin/bash
-# Starts the program from the build output (out/) with its stand-ins: the platform server on
-# 127.0.0.1:18080. Without a display it runs under xvfb-run.
+# Starts the program from the build output (out/) with its stand-ins on this machine: the
+# platform server on 127.0.0.1:18080 and the resources' FTP server (Debian's pyftpdlib) on
+# 127.0.0.1:18021 sharing out/ftp. Without a display it runs under xvfb-run.
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-python3 stubs/platform/platform_server.py --port 18080 &
+export TEMP=${TEMP:-/tmp}
+mkdir -p out/ftp/share out/ftp/upload
+[ -f out/ftp/share/lesson.txt ] || echo "Lesson plan for week one." > out/ftp/share/lesson.txt
+/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 18021 -d out/ftp -u platform -P platform -w >/dev/null 2>&1 &
+FTP=$!
+python3 stubs/platform/platform_server.py --port 18080 --ftp-port 18021 &
 SERVER=$!
-trap 'kill $SERVER 2>/dev/null' EXIT INT TERM
+trap 'kill $SERVER $FTP 2>/dev/null' EXIT INT TERM
 sleep 1
 if [ -n "$DISPLAY" ]; then
   mono out/DorlaTo.Start.exe "$@"

@@ -174,7 +174,7 @@ namespace DorlaTo.TransferTask
                     // The helper is resolved lazily from the Unity container under the name
                     // "TransferHelper" and cached. InitialData, btnPause_Click and DisposeReferce
                     // all reach it through this property.
-                    this._iTransferHelper = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<ITransferHelper>("TransferHelper", new Unity.ResolverOverride[0]);
+                    this._iTransferHelper = MyApp.ServiceLocator.GetInstance<Unity.IUnityContainer>().Resolve<ITransferHelper>("TransferHelper", new Unity.Resolution.ResolverOverride[0]);
                 }
                 return this._iTransferHelper;
             }
@@ -509,7 +509,7 @@ namespace DorlaTo.TransferTask
             this.pnlPause.SuspendLayout();
             this.pnlProgress.SuspendLayout();
             this.pnlstatus.SuspendLayout();
-            this.pbxStatus.BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.pbxStatus).BeginInit();
             this.pnlSelected.SuspendLayout();
             base.SuspendLayout();
             this.tableLayoutPanelContent.Anchor = AnchorStyles.Bottom | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Left;
@@ -661,7 +661,7 @@ namespace DorlaTo.TransferTask
             this.pnlPause.PerformLayout();
             this.pnlProgress.ResumeLayout(false);
             this.pnlstatus.ResumeLayout(false);
-            this.pbxStatus.EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.pbxStatus).EndInit();
             this.pnlSelected.ResumeLayout(false);
             this.pnlSelected.PerformLayout();
             base.ResumeLayout(false);

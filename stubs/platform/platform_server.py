@@ -9,7 +9,8 @@ Wire format: the client POSTs a form to /appRequest with the interface name in
 _APP_INTERFACE_ID and the interface's parameters; the answer is JSON
 {"success": bool, "errorCode": str or null, "data": ...}.
 
-Usage: platform_server.py [--port N] [--data FILE] [--ftp-host H --ftp-port P --ftp-root DIR]
+Usage: platform_server.py [--port N] [--data FILE] [--ftp-port P --ftp-user U --ftp-password W]
+(the resources' FTP server on 127.0.0.1 is Debian's pyftpdlib, started beside it)
 """
 import argparse, base64, cgi, datetime, html, io, json, os, secrets, sys, threading
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -121,6 +122,54 @@ class Platform:
         rows = [n for n in self.data["notices"] if n["orgId"] == p.get("orgID")]
         return self.ok(rows[:int(p.get("viewNum") or len(rows))])
 
+    # -- resources on the FTP server ---------------------------------------------------------
+    def device(self, path):
+        f = self.ftp
+        return {"ftpHost": f.get("host"), "ftpPort": f.get("port"), "ftpUser": f.get("user"), "ftpPWD": f.get("password"),
+                "deviceType": "0", "deviceId": 1, "serverId": "1", "relativeURL": path, "httpURL": "", "networkTypeName": "lan"}
+
+    def resource(self, res_id):
+        return next((r for r in self.data["resources"] if r["id"] == res_id), None)
+
+    def res_Down(self, p):
+        r = self.resource(p.get("resID"))
+        if r is None:
+            return self.ok({"result": []})
+        vo = self.device(r["path"])
+        vo.update(resID=r["id"], deviceConten="", ftpRelativeURL=None)
+        return self.ok({"result": [vo]})
+
+    def res_DownBack(self, p):
+        r = self.resource(p.get("resId"))
+        if r is not None:
+            r["downloads"] = r.get("downloads", 0) + 1
+        return self.ok({"_APP_RESULT_OPT_CODE": 110 if r is not None else 90})
+
+    def res_DeleteShare(self, p):
+        r = self.resource(p.get("resId"))
+        if r is None:
+            return self.ok({"_APP_RESULT_OPT_CODE": 90, "device": None})
+        self.data["resources"].remove(r)
+        vo = self.device(r["path"])
+        vo["deviceType"] = 0
+        return self.ok({"_APP_RESULT_OPT_CODE": 110, "device": vo})
+
+    def res_Check(self, p):
+        return self.ok({"_APP_RESULT_OPT_CODE": 110, "result": [{"info": True} for _ in (p.get("resIds") or "").split(",")]})
+
+    def res_getUpInfo(self, p):
+        vo = self.device("/upload/")
+        vo.update(uuid=secrets.token_hex(8), down_priority="1", networkType="lan", nameRelativeURL="/upload/",
+                  ftpRelativeURL="/upload", deviceContent="", deviceType=0, deviceId="1")
+        return self.ok({"_APP_RESULT_OPT_CODE": 110, "_APP_RESULT_LIST": [vo]})
+
+    def _upload_back(self, p):
+        self.data["resources"].append({"id": p.get("resourceId"), "title": p.get("title"), "path": p.get("relativePath")})
+        return self.ok({"_APP_RESULT_OPT_CODE": 110})
+
+    res_UploadPublicBack = _upload_back
+    res_UploadShareBack = _upload_back
+
     def sync_ClientMetaData(self, p):
         return self.ok({"result": self.data["dictionary"]})
 
@@ -130,7 +179,7 @@ class Platform:
         with LOCK:
             self.calls.append(name)
             handler = getattr(self, name, None)
-            if handler is None or name.startswith("_"):
+            if handler is None or name.startswith("_") or "_" not in name:
                 return self.error("404")
             return handler(params)
 
@@ -211,7 +260,10 @@ if __name__ == "__main__":
     ap = argparse.ArgumentParser()
     ap.add_argument("--port", type=int, default=18080)
     ap.add_argument("--data", default=os.path.join(os.path.dirname(os.path.abspath(__file__)), "platform_data.json"))
+    ap.add_argument("--ftp-port", type=int, default=18021)
+    ap.add_argument("--ftp-user", default="platform")
+    ap.add_argument("--ftp-password", default="platform")
     args = ap.parse_args()
-    server, _ = serve(args.port, args.data)
+    server, _ = serve(args.port, args.data, {"host": "127.0.0.1", "port": args.ftp_port, "user": args.ftp_user, "password": args.ftp_password})
     print("platform stand-in on http://127.0.0.1:%d/" % server.server_address[1], flush=True)
     server.serve_forever()

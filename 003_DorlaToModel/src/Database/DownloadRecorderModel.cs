@@ -6,7 +6,9 @@ namespace DorlaTo.Model.Database
     public enum TransferTyp:int
     {
         Ftp=1,
-        Http = 2
+        Http = 2,
+        FTP = Ftp,
+        HTTP = Http
     }
     
     /// <summary>
@@ -31,5 +33,9 @@ namespace DorlaTo.Model.Database
         UploadCompleted = 12,//上传完毕
         UpLoadingDeleted = 13, //上传中标记待删除
         UploadComplatedDeleted = 14, //上传完毕标记待删除
+        下载取消 = DownLoadingDeleted,
+        下载完成 = DownloadCompleted,
+        上传取消 = UpLoadingDeleted,
+        上传完成 = UploadCompleted,
     }
 }

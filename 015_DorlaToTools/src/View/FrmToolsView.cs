@@ -53,6 +53,14 @@ namespace DorlaTo.Tools.View
         #endregion
 
         #region 事件方法
+        private void RegisterEvents()
+        {
+            this.Load += this.FrmToolsView_Load;
+            this.FormClosing += this.FrmToolsView_FormClosing;
+            this.ucList1.ItemClick += this.ucList1_ItemClick;
+            this.btnEdit.Click += this.btnEdit_Click;
+        }
+
         private void FrmToolsView_FormClosing(object sender, FormClosingEventArgs e)
         {
             // All pending changes are saved here, whatever the reason for closing.

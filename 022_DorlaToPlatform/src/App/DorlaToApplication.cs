@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.Configuration;
 using DorlaTo.DataAccess;
 using DorlaTo.ICore.Dao;
+using DorlaTo.ICore.ITransfer;
+using DorlaTo.TransferTool;
 using DorlaTo.Platform.ICore;
 using Unity;
 using Unity.Injection;
@@ -36,6 +38,8 @@ namespace DorlaTo.Platform.Core.App {
             container.RegisterType<WebClient>(new InjectionConstructor(host));
             container.RegisterType<WebClient>("PlatformWebClient", new InjectionConstructor(host));
             container.RegisterType<IDataBaseTools, DBTools>("DBTools");
+            container.RegisterType<ITransferHelper, TransferHelper>("TransferHelper", new ContainerControlledLifetimeManager());
+            container.RegisterType<IResourceFileManager, ResourceFileManager>("ResourceTaskManager", new ContainerControlledLifetimeManager());
             container.RegisterType(typeof(AppBaseBootHandler), ConfigType("bootHandler"), new ContainerControlledLifetimeManager());
             return container;
         }
