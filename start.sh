@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 export TEMP=${TEMP:-/tmp}
 mkdir -p out/ftp/share out/ftp/upload
-[ -f out/ftp/share/lesson.txt ] || echo "Lesson plan for week one." > out/ftp/share/lesson.txt
+[ -f out/ftp/share/lesson.txt ] || { echo "Lesson plan for week one." > out/ftp/share/lesson.txt; echo "An old worksheet." > out/ftp/share/old.txt; head -c 8M /dev/zero > out/ftp/share/lecture.bin; }
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 18021 -d out/ftp -u platform -P platform -w >/dev/null 2>&1 &
 FTP=$!
 python3 stubs/platform/platform_server.py --port 18080 --ftp-port 18021 &

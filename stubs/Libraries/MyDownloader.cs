@@ -44,6 +44,7 @@ namespace MyDownloader.Core
 
     public class Downloader : FtpBase
     {
+        readonly object _run = new object();
         ResourceLocation _location;
         string _localFile;
 
@@ -61,18 +62,19 @@ namespace MyDownloader.Core
         /// <summary>Downloads until done (Ended) or paused by Close (Paused); other failures throw.</summary>
         public void Start()
         {
+            // A resumed download waits until the paused run has stopped.
+            lock (_run) Run();
+        }
+
+        void Run()
+        {
             Closed = false;
             State = DownloaderState.Working;
             WebRequest request = WebRequest.Create(_location.URL);
             if (_location.Authenticate) request.Credentials = new NetworkCredential(_location.Login, _location.Password);
             FtpWebRequest ftp = request as FtpWebRequest;
-            long total = -1;
             if (ftp != null)
             {
-                FtpWebRequest sizeRequest = (FtpWebRequest)WebRequest.Create(_location.URL);
-                sizeRequest.Credentials = request.Credentials;
-                sizeRequest.Method = WebRequestMethods.Ftp.GetFileSize;
-                using (WebResponse r = sizeRequest.GetResponse()) total = r.ContentLength;
                 ftp.Method = WebRequestMethods.Ftp.DownloadFile;
                 ftp.UseBinary = true;
             }
@@ -82,7 +84,7 @@ namespace MyDownloader.Core
                 using (Stream remote = response.GetResponseStream())
                 using (FileStream local = File.Create(_localFile))
                 {
-                    FileSize = Copy(remote, local, total > 0 ? total : response.ContentLength);
+                    FileSize = Copy(remote, local, response.ContentLength);
                 }
                 State = DownloaderState.Ended;
             }

@@ -19,16 +19,33 @@ namespace DorlaTo.Tests {
     /// </summary>
     public class PlatformFixture : IDisposable {
         readonly Process _server;
+        readonly Process _ftp;
         public readonly int Port;
+        public readonly int FtpPort;
         public readonly string DataFile;
+        /// <summary>The folder the FTP server shares: share/lesson.txt is the platform's resource r1.</summary>
+        public readonly string FtpRoot;
 
         public PlatformFixture() {
             Port = MyApp.HostUri.Port;
+            FtpPort = Port + 1;
+            if (Environment.GetEnvironmentVariable("TEMP") == null) Environment.SetEnvironmentVariable("TEMP", Path.GetTempPath());
+            FtpRoot = Path.Combine(Path.GetTempPath(), "platform_ftp_" + Port);
+            if (Directory.Exists(FtpRoot)) Directory.Delete(FtpRoot, true);
+            Directory.CreateDirectory(Path.Combine(FtpRoot, "share"));
+            Directory.CreateDirectory(Path.Combine(FtpRoot, "upload"));
+            File.WriteAllText(Path.Combine(FtpRoot, "share", "lesson.txt"), "Lesson plan for week one.");
+            File.WriteAllText(Path.Combine(FtpRoot, "share", "old.txt"), "An old worksheet.");
+            File.WriteAllBytes(Path.Combine(FtpRoot, "share", "lecture.bin"), new byte[64 * 1024 * 1024]);
+            _ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d \"{1}\" -u platform -P platform -w", FtpPort, FtpRoot)) { UseShellExecute = false, RedirectStandardError = true });
+            _ftp.ErrorDataReceived += (s, e) => { };
+            _ftp.BeginErrorReadLine();
             DataFile = Path.Combine(Path.GetTempPath(), "platform_data_" + Port + ".json");
             File.Copy(Path.Combine(TestPaths.Repo, "stubs", "platform", "platform_data.json"), DataFile, true);
-            _server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --port {1} --data \"{2}\"",
-                Path.Combine(TestPaths.Repo, "stubs", "platform", "platform_server.py"), Port, DataFile)) { UseShellExecute = false });
-            WaitForServer();
+            _server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --port {1} --data \"{2}\" --ftp-port {3}",
+                Path.Combine(TestPaths.Repo, "stubs", "platform", "platform_server.py"), Port, DataFile, FtpPort)) { UseShellExecute = false });
+            WaitForServer(Port);
+            WaitForServer(FtpPort);
             ResetDatabase();
             log4net.Config.XmlConfigurator.Configure();
             DorlaToApplication.Initialize(new AppBase());
@@ -41,15 +58,15 @@ namespace DorlaTo.Tests {
             return "http://127.0.0.1:" + Port + "/" + path;
         }
 
-        void WaitForServer() {
+        static void WaitForServer(int port) {
             for (int i = 0; i < 100; i++) {
                 try {
-                    using (TcpClient client = new TcpClient("127.0.0.1", Port)) return;
+                    using (TcpClient client = new TcpClient("127.0.0.1", port)) return;
                 } catch (SocketException) {
                     Thread.Sleep(100);
                 }
             }
-            throw new InvalidOperationException("the stand-in platform server did not start");
+            throw new InvalidOperationException("the stand-in server on port " + port + " did not start");
         }
 
         /// <summary>An empty database made from the shipped schema.</summary>
@@ -72,6 +89,7 @@ namespace DorlaTo.Tests {
 
         public void Dispose() {
             if (!_server.HasExited) _server.Kill();
+            if (!_ftp.HasExited) _ftp.Kill();
             File.Delete(DataFile);
         }
     }
