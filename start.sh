@@ -13,8 +13,10 @@ python3 stubs/platform/platform_server.py --port 18080 --ftp-port 18021 &
 SERVER=$!
 trap 'kill $SERVER $FTP 2>/dev/null' EXIT INT TERM
 sleep 1
+# The Windows system tools that the tool box lists stand as empty placeholders in out/.
+cd out
 if [ -n "$DISPLAY" ]; then
-  mono out/DorlaTo.Start.exe "$@"
+  mono DorlaTo.Start.exe "$@"
 else
-  xvfb-run -a mono out/DorlaTo.Start.exe "$@"
+  xvfb-run -a mono DorlaTo.Start.exe "$@"
 fi

@@ -47,6 +47,7 @@ namespace DorlaTo.Tests {
             WaitForServer(Port);
             WaitForServer(FtpPort);
             ResetDatabase();
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             log4net.Config.XmlConfigurator.Configure();
             DorlaToApplication.Initialize(new AppBase());
             WebClient.SetCookieDomain(MyApp.HostUri.OriginalString);

@@ -15,11 +15,16 @@ namespace DorlaTo.Tests {
     /// LoginBoot reads them after sign-in, then Form3 shown.
     /// </summary>
     static class Shell {
-        public static Form3 Open() {
+        /// <summary>A fresh database with teacher1 signed in and the user settings read.</summary>
+        public static void SignIn() {
             PlatformFixture.ResetSettings();
             LoginViewModel vm = new LoginViewModel();
             if (!vm.Authentication("teacher1", "pass123", false, false)) throw new InvalidOperationException(vm.ErrorMessage);
             typeof(LoginBoot).GetMethod("GetUserConfig", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new LoginBoot(), null);
+        }
+
+        public static Form3 Open() {
+            SignIn();
             MyApp.Runtime.IsRestart = false;
             Form3 shell = new Form3();
             MyApp.Instance.Shell = shell;
