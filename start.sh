@@ -1,7 +1,8 @@
 #!/bin/bash
 # Starts the program from the build output (out/) with its stand-ins on this machine: the
-# platform server on 127.0.0.1:18080 and the resources' FTP server (Debian's pyftpdlib) on
-# 127.0.0.1:18021 sharing out/ftp. Without a display it runs under xvfb-run.
+# platform server on 127.0.0.1:18080, the resources' FTP server (Debian's pyftpdlib) on
+# 127.0.0.1:18021 sharing out/ftp, and the FTP server for action records on 127.0.0.1:18022
+# sharing out/ftp-userdata. Without a display it runs under xvfb-run.
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 export TEMP=${TEMP:-/tmp}
@@ -9,9 +10,12 @@ mkdir -p out/ftp/share out/ftp/upload
 [ -f out/ftp/share/lesson.txt ] || { echo "Lesson plan for week one." > out/ftp/share/lesson.txt; echo "An old worksheet." > out/ftp/share/old.txt; head -c 8M /dev/zero > out/ftp/share/lecture.bin; }
 /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 18021 -d out/ftp -u platform -P platform -w >/dev/null 2>&1 &
 FTP=$!
+mkdir -p out/ftp-userdata
+/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 18022 -d out/ftp-userdata -u FTP_USER_PLACEHOLDER -P FTP_PASSWORD_PLACEHOLDER -w >/dev/null 2>&1 &
+USERDATA=$!
 python3 stubs/platform/platform_server.py --port 18080 --ftp-port 18021 &
 SERVER=$!
-trap 'kill $SERVER $FTP 2>/dev/null' EXIT INT TERM
+trap 'kill $SERVER $FTP $USERDATA 2>/dev/null' EXIT INT TERM
 sleep 1
 # The Windows system tools that the tool box lists stand as empty placeholders in out/.
 cd out

@@ -20,6 +20,9 @@ namespace DorlaTo.Tests {
     public class PlatformFixture : IDisposable {
         readonly Process _server;
         readonly Process _ftp;
+        readonly Process _userDataFtp;
+        /// <summary>The folder the FTP server for action records shares.</summary>
+        public readonly string UserDataRoot;
         public readonly int Port;
         public readonly int FtpPort;
         public readonly string DataFile;
@@ -40,12 +43,23 @@ namespace DorlaTo.Tests {
             _ftp = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d \"{1}\" -u platform -P platform -w", FtpPort, FtpRoot)) { UseShellExecute = false, RedirectStandardError = true });
             _ftp.ErrorDataReceived += (s, e) => { };
             _ftp.BeginErrorReadLine();
+            UserDataRoot = FtpRoot + "_userdata";
+            if (Directory.Exists(UserDataRoot)) Directory.Delete(UserDataRoot, true);
+            Directory.CreateDirectory(UserDataRoot);
+            _userDataFtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", string.Format("-m pyftpdlib -i 127.0.0.1 -p {0} -d \"{1}\" -u FTP_USER_PLACEHOLDER -P FTP_PASSWORD_PLACEHOLDER -w", Port + 2, UserDataRoot)) { UseShellExecute = false, RedirectStandardError = true });
+            _userDataFtp.ErrorDataReceived += (s, e) => { };
+            _userDataFtp.BeginErrorReadLine();
+            // UserActionService joins the base folder and the file name as strings, as the code does.
+            string userData = AppDomain.CurrentDomain.BaseDirectory + "config/userdatasvrinf/userdatasvrinf.xml";
+            Directory.CreateDirectory(Path.GetDirectoryName(userData));
+            File.WriteAllText(userData, "<userdatasvrinf><host>127.0.0.1</host><port>" + (Port + 2) + "</port></userdatasvrinf>");
             DataFile = Path.Combine(Path.GetTempPath(), "platform_data_" + Port + ".json");
             File.Copy(Path.Combine(TestPaths.Repo, "stubs", "platform", "platform_data.json"), DataFile, true);
             _server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --port {1} --data \"{2}\" --ftp-port {3}",
                 Path.Combine(TestPaths.Repo, "stubs", "platform", "platform_server.py"), Port, DataFile, FtpPort)) { UseShellExecute = false });
             WaitForServer(Port);
             WaitForServer(FtpPort);
+            WaitForServer(Port + 2);
             ResetDatabase();
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             log4net.Config.XmlConfigurator.Configure();
@@ -91,6 +105,7 @@ namespace DorlaTo.Tests {
         public void Dispose() {
             if (!_server.HasExited) _server.Kill();
             if (!_ftp.HasExited) _ftp.Kill();
+            if (!_userDataFtp.HasExited) _userDataFtp.Kill();
             File.Delete(DataFile);
         }
     }
