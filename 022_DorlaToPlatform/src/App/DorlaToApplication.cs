@@ -51,6 +51,8 @@ namespace DorlaTo.Platform.Core.App {
             log4net.Config.XmlConfigurator.Configure();
             System.Windows.Forms.Application.EnableVisualStyles();
             IUnityContainer container = Initialize(this);
+            DorlaTo.Core.UcBookProgram program = new DorlaTo.Core.UcBookProgram();
+            program.Begin();
             AppBaseBootHandler boot = container.Resolve<AppBaseBootHandler>();
             boot.Initial(this);
             while (ExceSteps.Run(this, true)) {
@@ -65,6 +67,7 @@ namespace DorlaTo.Platform.Core.App {
             }
             OnAppExit();
             boot.Dispose();
+            program.End();
         }
 
         /// <summary>
