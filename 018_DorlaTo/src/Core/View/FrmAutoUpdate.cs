@@ -27,6 +27,7 @@ namespace DorlaTo.Core.View
             btnLater.Text = isNeedUpdate ? "稍后更新" : "确定";
             Controls.AddRange(new Control[] { lblMsg, btnNow, btnLater });
             btnNow.Click += btnNow_Click;
+            btnLater.Click += (s, e) => Close();
         }
 
         private void btnNow_Click(object sender, EventArgs e)
