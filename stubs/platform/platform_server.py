@@ -111,6 +111,18 @@ class Platform:
                  password=p["password"], account_status=1)
         return self.ok({"result": True})
 
+    def checkAndSyncAccount(self, p):
+        """Common branch: the auth centre's account is found (5) or created here (3)."""
+        if self.user(p.get("account")):
+            return self.ok({"result": 5, "info": ""})
+        self.data["users"].append({"id": p.get("userid") or secrets.token_hex(4), "account": p.get("account"), "password": "",
+                                   "name": p.get("name"), "user_type": int(p.get("userType") or 27), "org_id": "org1",
+                                   "account_type": 1, "account_status": 1, "deadline_start": "2020-01-01", "deadline_end": "2099-12-31"})
+        return self.ok({"result": 3, "info": ""})
+
+    def userSync(self, p):
+        return self.ok({"result": 5 if self.user(p.get("account")) else 4, "info": ""})
+
     def org_info(self, p):
         return self.ok({"_APP_RESULT_OPT_CODE": 110, "org": {"orgType": 940}})
 
@@ -179,7 +191,7 @@ class Platform:
         with LOCK:
             self.calls.append(name)
             handler = getattr(self, name, None)
-            if handler is None or name.startswith("_") or "_" not in name:
+            if handler is None or name.startswith("_") or ("_" not in name and name not in ("checkAndSyncAccount", "userSync")):
                 return self.error("404")
             return handler(params)
 

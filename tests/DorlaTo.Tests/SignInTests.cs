@@ -97,5 +97,22 @@ namespace DorlaTo.Tests {
             Assert.True(vm.Authentication("new1", "pass123", false, false), vm.ErrorMessage);
             Assert.Equal("newteacher", Stored(vm, "u1004").account);
         }
+    
+        [Theory]
+        [InlineData("nobody", "用户不存在")]
+        [InlineData("teacher1", "")]
+        public void CommonBranchSignsInAtTheAuthCentreFirst(string account, string message) {
+            var project = GlobalVariant.Instance.ProductProject;
+            PropertyInfo branch = project.GetType().GetProperty("BranchType");
+            object before = branch.GetValue(project, null);
+            branch.SetValue(project, DorlaTo.Define.BranchType.Common, null);
+            try {
+                LoginViewModel vm = new LoginViewModel();
+                Assert.Equal(message == "", vm.Authentication(account, "pass123", false, false));
+                Assert.Equal(message, vm.ErrorMessage);
+            } finally {
+                branch.SetValue(project, before, null);
+            }
+        }
     }
 }

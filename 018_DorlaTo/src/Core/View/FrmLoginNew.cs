@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -164,7 +165,7 @@ namespace DorlaTo.Core.View
 
         private void BindingCombox()
         {
-            IList<app_user> list = ViewModel.Repository.GetUsersByCriteria(null);
+            IList<app_user> list = ViewModel.Repository.GetUsersByCriteria(null).ToList();
             foreach (app_user user in list)
             {
             }

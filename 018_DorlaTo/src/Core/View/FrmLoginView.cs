@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -144,7 +145,7 @@ namespace DorlaTo.Core.View
         private void BindingCombox()
         {
 
-            IList<app_user> users = ViewModel.Repository.GetUsersByCriteria(null);
+            IList<app_user> users = ViewModel.Repository.GetUsersByCriteria(null).ToList();
             foreach (var user in users)
             {
                 this.cmbAccount.AddItem(user.id, user.Image, user.account, user, null, null);
