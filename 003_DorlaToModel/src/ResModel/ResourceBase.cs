@@ -1,4 +1,5 @@
 using System.IO;
+using DorlaTo.Common.FileHelper;
 using DorlaTo.Model.Database;
 using System;
 

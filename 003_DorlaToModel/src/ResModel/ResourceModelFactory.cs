@@ -1,4 +1,5 @@
 using DorlaTo.Model.Database;
+using DorlaTo.Common.FileHelper;
 
 namespace DorlaTo.Model.ResModel
 {

@@ -63,3 +63,15 @@ namespace DorlaTo.Common.CharHelper
         }
     }
 }
+
+namespace DorlaTo.Common.CharHelper
+{
+    /// <summary>
+    /// 窗口消息
+    /// </summary>
+    public enum Win32Messages
+    {
+        SIZE = 0x0005,
+        GETMINMAXINFO = 0x0024
+    }
+}
