@@ -75,7 +75,7 @@ namespace WeifenLuo.WinFormsUI.AudioVideoCtl
         private void timerPlay_Tick(object sender, EventArgs e)
         {
             // Ticks do nothing unless playing, and the timer keeps running.
-            if (ucVlcPlayer.PlayStatus == DorlaTo.Common.Model.PlayStatus.Playing)
+            if (ucVlcPlayer.PlayStatus == WeifenLuo.WinFormsUI.AudioVideoCtl.PlayStatus.Playing)
             {
                 // Truncates the position, e.g. 12.9 becomes 12, matching the integer Maximum.
                 var seccInt = (int)ucVlcPlayer.CurrentPosition; 
@@ -111,7 +111,7 @@ namespace WeifenLuo.WinFormsUI.AudioVideoCtl
         private void msPosition_MouseMove(object sender, MouseEventArgs e)
         {
             // Live seeking while dragging happens only during playback.
-            if (IsHoverOverPosition && ucVlcPlayer.PlayStatus == DorlaTo.Common.Model.PlayStatus.Playing)
+            if (IsHoverOverPosition && ucVlcPlayer.PlayStatus == WeifenLuo.WinFormsUI.AudioVideoCtl.PlayStatus.Playing)
             {
                 ucVlcPlayer.CurrentPosition = msPosition.Value;
                 lblplayeTime.Text = ucVlcPlayer.CurrentPositionString;
@@ -264,7 +264,7 @@ namespace WeifenLuo.WinFormsUI.AudioVideoCtl
             this.ucVlcPlayer.CurrentPosition = 0D;
             this.ucVlcPlayer.Location = new System.Drawing.Point(12, 34);
             this.ucVlcPlayer.Name = "ucVlcPlayer";
-            this.ucVlcPlayer.PlayStatus = DorlaTo.Common.Model.PlayStatus.Stoping;
+            this.ucVlcPlayer.PlayStatus = WeifenLuo.WinFormsUI.AudioVideoCtl.PlayStatus.Stoping;
             this.ucVlcPlayer.Size = new System.Drawing.Size(40, 37);
             this.ucVlcPlayer.TabIndex = 9;
             this.ucVlcPlayer.Visible = false;

@@ -7,6 +7,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms.Design;
 using System.IO;
 using System.ComponentModel.Design.Serialization;
+using DorlaTo.Common.Controls;
 
 namespace WeifenLuo.WinFormsUI.AudioVideoCtl
 {
