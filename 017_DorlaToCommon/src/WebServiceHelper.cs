@@ -72,7 +72,7 @@ namespace DorlaTo.Common
             param.GenerateInMemory = true;
             // 编译所需的程序集
             param.ReferencedAssemblies.Add("System.dll");
-            param.ReferencedAssemblies.Add("System.XML.dll");
+            param.ReferencedAssemblies.Add("System.Xml.dll");
             param.ReferencedAssemblies.Add("System.Web.Services.dll");
             param.ReferencedAssemblies.Add("System.Data.dll");
             //从指定 CodeDom 编译单元集中编译程序集
@@ -142,7 +142,7 @@ namespace DorlaTo.Common
             cplist.GenerateExecutable = false;
             cplist.GenerateInMemory = true;
             cplist.ReferencedAssemblies.Add("System.dll");
-            cplist.ReferencedAssemblies.Add("System.XML.dll");
+            cplist.ReferencedAssemblies.Add("System.Xml.dll");
             cplist.ReferencedAssemblies.Add("System.Web.Services.dll");
             cplist.ReferencedAssemblies.Add("System.Data.dll");
 

@@ -12,7 +12,9 @@ _APP_INTERFACE_ID and the interface's parameters; the answer is JSON
 Usage: platform_server.py [--port N] [--data FILE] [--ftp-port P --ftp-user U --ftp-password W]
 (the resources' FTP server on 127.0.0.1 is Debian's pyftpdlib, started beside it)
 """
-import argparse, base64, cgi, datetime, html, io, json, os, secrets, sys, threading
+import argparse, base64, cgi, datetime, hashlib, hmac, html, io, json, os, secrets, sys, threading, time
+import xml.etree.ElementTree as ET
+from urllib.parse import quote
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlparse
 
@@ -25,6 +27,7 @@ class Platform:
         self.data = data
         self.ftp = ftp
         self.sessions = {}      # account -> CASTGC of its current sign-in
+        self.request_tokens = set()  # OAuth request tokens issued and not yet exchanged
         self.calls = []         # interface names in the order they were called
 
     # -- helpers -------------------------------------------------------------------------
@@ -120,6 +123,17 @@ class Platform:
                                    "account_type": 1, "account_status": 1, "deadline_start": "2020-01-01", "deadline_end": "2099-12-31"})
         return self.ok({"result": 3, "info": ""})
 
+    def checkAccountSync(self, p):
+        """GD_SANXI branch: is the OAuth platform's account already a local user?"""
+        return self.ok({"result": self.user(p.get("account")) is not None})
+
+    def accountSync(self, p):
+        if not self.user(p.get("account")):
+            self.data["users"].append({"id": secrets.token_hex(4), "account": p.get("account"), "password": "00000",
+                                       "name": p.get("name"), "user_type": 27, "org_id": "org1", "account_type": 1,
+                                       "account_status": 1, "deadline_start": "2020-01-01", "deadline_end": "2099-12-31"})
+        return self.ok({"result": 5, "info": ""})
+
     def userSync(self, p):
         return self.ok({"result": 5 if self.user(p.get("account")) else 4, "info": ""})
 
@@ -191,7 +205,7 @@ class Platform:
         with LOCK:
             self.calls.append(name)
             handler = getattr(self, name, None)
-            if handler is None or name.startswith("_") or ("_" not in name and name not in ("checkAndSyncAccount", "userSync")):
+            if handler is None or name.startswith("_") or ("_" not in name and name not in ("checkAndSyncAccount", "userSync", "checkAccountSync", "accountSync")):
                 return self.error("404")
             return handler(params)
 
@@ -222,8 +236,14 @@ def make_handler(platform):
 
         def do_POST(self):
             path = urlparse(self.path).path
-            params = self.form()
-            if path.endswith("/appRequest"):
+            if path.startswith(OAUTH) and path.endswith(".asmx"):
+                self.rfile_body = self.rfile.read(int(self.headers.get("Content-Length") or 0))
+                params = {}
+            else:
+                params = self.form()
+            if path.startswith(OAUTH) and path.endswith(".asmx"):
+                self.send(200, platform.soap(self.rfile_body), "text/xml; charset=utf-8")
+            elif path.endswith("/appRequest"):
                 self.send(200, json.dumps(platform.handle(params)), "application/json; charset=utf-8")
             elif path.endswith("/authcenter/login"):
                 self.send(200, json.dumps(platform.authcenter(params)), "application/json; charset=utf-8")
@@ -235,8 +255,15 @@ def make_handler(platform):
             if path != "/_calls":
                 with LOCK:
                     platform.calls.append(path)
+            query = {k: v[0] for k, v in parse_qs(urlparse(self.path).query).items()}
             if path == "/_calls":
                 self.send(200, json.dumps(platform.calls), "application/json")
+            elif path.startswith(OAUTH) and path.endswith(".asmx"):
+                wsdl = open(os.path.join(os.path.dirname(os.path.abspath(__file__)), "OauthWs.wsdl"), encoding="utf-8").read()
+                self.send(200, wsdl.replace("ADDRESS", platform.base.rstrip("/") + path), "text/xml; charset=utf-8")
+            elif path.startswith(OAUTH) and ("/oauth/" in path or "/users/" in path) and not path.endswith("Authorize"):
+                code, body = platform.oauth_get(path, query)
+                self.send(code, body, "text/plain; charset=utf-8")
             elif path.endswith("/version.xml"):
                 body = '<?xml version="1.0" encoding="utf-8"?><milanix><products version="%s"/></milanix>' % platform.data["version"]
                 self.send(200, body, "text/xml; charset=utf-8")
@@ -244,6 +271,70 @@ def make_handler(platform):
                 page = "<html><head><title>%s</title></head><body><h1>%s</h1></body></html>" % ((html.escape(path),) * 2)
                 self.send(200, page, "text/html; charset=utf-8")
     return Handler
+
+
+OAUTH = "/oauthplatform/"
+SOAP_NS = "http://tempuri.org/"
+
+
+def oauth_signature(m):
+    """HMAC-SHA1 over the method, the address and the sorted oauth parameters (OAuth 1.0)."""
+    params = sorted(oauth_params(m).items())
+    base = "&".join(quote(x, safe="") for x in ("GET", m.get("ApiUrl", ""), "&".join("%s=%s" % kv for kv in params)))
+    key = "%s&%s" % (quote(m.get("ConsumerSecret") or "", safe=""), quote(m.get("Secret") or "", safe=""))
+    return base64.b64encode(hmac.new(key.encode(), base.encode(), hashlib.sha1).digest()).decode()
+
+
+def oauth_params(m):
+    names = {"ConsumerKey": "oauth_consumer_key", "Nonce": "oauth_nonce", "SignatureMethod": "oauth_signature_method",
+             "Timestamp": "oauth_timestamp", "Version": "oauth_version", "Token": "oauth_token",
+             "Verifier": "oauth_verifier", "Callback": "oauth_callback", "Scope": "scope"}
+    return {v: quote(m[k] or "", safe="") for k, v in names.items() if m.get(k)}
+
+
+def soap(self, body):
+    """The OAuth platform's signing web service (OauthWs.asmx): nonce, timestamp, signature, URL."""
+    op = next(iter(ET.fromstring(body).find("{http://schemas.xmlsoap.org/soap/envelope/}Body")))
+    name = op.tag.split("}")[1]
+    model = {}
+    sign = op.find("{%s}signM" % SOAP_NS)
+    if sign is not None:
+        model = {c.tag.split("}")[1]: (c.text or "") for c in sign}
+    if name == "NonceCreate":
+        result = secrets.token_hex(8)
+    elif name == "TimestampCreate":
+        result = str(int(time.time()))
+    elif name == "SignatureCreate":
+        result = oauth_signature(model)
+    else:
+        query = dict(oauth_params(model), oauth_signature=quote(model.get("Signature") or "", safe=""))
+        result = model.get("ApiUrl", "") + "?" + "&".join("%s=%s" % kv for kv in sorted(query.items()))
+    return ('<?xml version="1.0" encoding="utf-8"?><soap:Envelope xmlns:soap="http://schemas.xmlsoap.org/soap/envelope/">'
+            '<soap:Body><{0}Response xmlns="{1}"><{0}Result>{2}</{0}Result></{0}Response></soap:Body></soap:Envelope>'
+            ).format(name, SOAP_NS, html.escape(result))
+
+
+def oauth_get(self, path, q):
+    """The OAuth platform: tokens, the authorize page and the signed-in user (plain stand-in)."""
+    if not q.get("oauth_signature"):
+        return 401, json.dumps({"ErrorCode": "401", "ErrorStatus": "error", "ErrorDescription": "signature missing"})
+    if path.endswith("oauth/RequestToken"):
+        token = secrets.token_hex(6)
+        self.request_tokens.add(token)
+        return 200, "oauth_token=%s&oauth_token_secret=%s&oauth_callback_confirmed=true" % (token, secrets.token_hex(6))
+    if path.endswith("oauth/accessToken"):
+        if q.get("oauth_token") not in self.request_tokens:
+            return 401, json.dumps({"ErrorCode": "40102", "ErrorStatus": "error", "ErrorDescription": "unknown request token"})
+        self.request_tokens.discard(q.get("oauth_token"))
+        account = (q.get("oauth_verifier") or "").replace("v_", "", 1)
+        return 200, "oauth_token=at_%s&oauth_token_secret=%s" % (account, secrets.token_hex(6))
+    account = (q.get("oauth_token") or "").replace("at_", "", 1)
+    u = next((x for x in self.data["oauthUsers"] if x["account"] == account), None)
+    if u is None:
+        return 401, json.dumps({"ErrorCode": "40101", "ErrorStatus": "error", "ErrorDescription": "invalid token"})
+    if path.endswith("users/me.json"):
+        return 200, json.dumps({"UserName": u["account"], "RealName": u["realName"], "Sex": "1", "UserType": u["userType"], "Face": "", "SchoolType": "1"})
+    return 200, json.dumps({"RealName": u["realName"], "City": u["city"], "County": u["county"], "School": u["school"], "SchoolID": "s1"})
 
 
 def authcenter(self, p):
@@ -257,6 +348,8 @@ def authcenter(self, p):
 
 
 Platform.authcenter = authcenter
+Platform.soap = soap
+Platform.oauth_get = oauth_get
 
 
 def serve(port, data_file, ftp=None):

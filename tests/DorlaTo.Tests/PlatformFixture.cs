@@ -63,6 +63,11 @@ namespace DorlaTo.Tests {
             ResetDatabase();
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             log4net.Config.XmlConfigurator.Configure();
+            InitializeClient();
+        }
+
+        /// <summary>Sets the client up in this application domain as its application type does.</summary>
+        public static void InitializeClient() {
             DorlaToApplication.Initialize(new AppBase());
             WebClient.SetCookieDomain(MyApp.HostUri.OriginalString);
             MyApp.Instance.SetStaticObject(new GlobalVariant());

@@ -114,5 +114,33 @@ namespace DorlaTo.Tests {
                 branch.SetValue(project, before, null);
             }
         }
+    
+        [Fact]
+        public void ShanxiBranchTakesTheUserTypeFromTheOauthPlatform() {
+            // Mono's web service proxies reload the configuration from the entry program's file, so
+            // this branch runs in an application domain of its own (see the README).
+            AppDomain domain = AppDomain.CreateDomain("GD_SANXI", null, AppDomain.CurrentDomain.SetupInformation);
+            try {
+                domain.DoCallBack(SignInAtTheOauthPlatform);
+                Assert.Equal("2", domain.GetData("sxadmin"));
+                Assert.Equal("1", domain.GetData("sxteacher"));
+                Assert.Equal(false, domain.GetData("refused"));
+            } finally {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void SignInAtTheOauthPlatform() {
+            var oauth = DorlaTo.Core.FenvivioOauth.OauthAPIHelper.Instance;
+            // The authorize page, once the user has signed in there, shows the verifier; the
+            // sign-in window passes it on in the order the steps run there.
+            foreach (string account in new[] { "sxadmin", "sxteacher" }) {
+                Assert.True(oauth.ResquestToken());
+                Assert.True(oauth.AccessToken(oauth._mtoken, oauth._msecret, "v_" + account));
+                Assert.True(oauth.getStepEcho(oauth._accessToken, oauth._accessSecret));
+                AppDomain.CurrentDomain.SetData(account, oauth.userbasic.UserType);
+            }
+            AppDomain.CurrentDomain.SetData("refused", oauth.AccessToken("forged", oauth._msecret, "v_sxadmin"));
+        }
     }
 }
