@@ -116,31 +116,40 @@ namespace DorlaTo.Tests {
         }
     
         [Fact]
-        public void ShanxiBranchTakesTheUserTypeFromTheOauthPlatform() {
+        public void ShanxiBranchSignsInThroughTheOauthPlatformAndRefusesTeachers() {
             // Mono's web service proxies reload the configuration from the entry program's file, so
             // this branch runs in an application domain of its own (see the README).
             AppDomain domain = AppDomain.CreateDomain("GD_SANXI", null, AppDomain.CurrentDomain.SetupInformation);
-            try {
-                domain.DoCallBack(SignInAtTheOauthPlatform);
-                Assert.Equal("2", domain.GetData("sxadmin"));
-                Assert.Equal("1", domain.GetData("sxteacher"));
-                Assert.Equal(false, domain.GetData("refused"));
-            } finally {
-                AppDomain.Unload(domain);
-            }
+            domain.DoCallBack(SignInAtTheOauthPlatform);
+            Assert.Equal("2", domain.GetData("sxadmin"));
+            Assert.Equal(false, domain.GetData("forged"));
+            Assert.Equal("请使用管理员账号", domain.GetData("sxteacher"));
         }
 
         static void SignInAtTheOauthPlatform() {
+            PlatformFixture.InitializeClient();
+            var project = GlobalVariant.Instance.ProductProject;
+            project.GetType().GetProperty("BranchType").SetValue(project, DorlaTo.Define.BranchType.GD_SANXI, null);
+            LoginViewModel vm = new LoginViewModel();
+            string result = null;
+            vm.Logined += r => result = r;
             var oauth = DorlaTo.Core.FenvivioOauth.OauthAPIHelper.Instance;
-            // The authorize page, once the user has signed in there, shows the verifier; the
-            // sign-in window passes it on in the order the steps run there.
-            foreach (string account in new[] { "sxadmin", "sxteacher" }) {
-                Assert.True(oauth.ResquestToken());
-                Assert.True(oauth.AccessToken(oauth._mtoken, oauth._msecret, "v_" + account));
-                Assert.True(oauth.getStepEcho(oauth._accessToken, oauth._accessSecret));
-                AppDomain.CurrentDomain.SetData(account, oauth.userbasic.UserType);
+            // The authorize page, once the user has signed in there, shows the verifier: "v_" and the account.
+            Assert.True(oauth.ResquestToken());
+            Assert.True(oauth.AccessToken(oauth._mtoken, oauth._msecret, "v_sxadmin"));
+            Assert.True(oauth.getStepEcho(oauth._accessToken, oauth._accessSecret));
+            AppDomain.CurrentDomain.SetData("sxadmin", oauth.userbasic.UserType);
+            AppDomain.CurrentDomain.SetData("forged", oauth.AccessToken("forged", oauth._msecret, "v_sxadmin"));
+            // The sign-in window takes the verifier from the address the page returns to. Its start
+            // ends the WinINet session first, which Mono does not have, so it makes no browser and
+            // ReLoad, its next attempt after the refusal, stops on that.
+            using (var view = new DorlaTo.Core.View.FrmSanXiPTLogin(vm)) {
+                view.Show();
+                oauth.ResquestToken();
+                MethodInfo navigated = typeof(DorlaTo.Core.View.FrmSanXiPTLogin).GetMethod("webBrowser1_Navigated", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Throws<TargetInvocationException>(() => navigated.Invoke(view, new object[] { null, new WebBrowserNavigatedEventArgs(new Uri(oauth.urlShouQuan + "#v_sxteacher")) }));
             }
-            AppDomain.CurrentDomain.SetData("refused", oauth.AccessToken("forged", oauth._msecret, "v_sxadmin"));
+            AppDomain.CurrentDomain.SetData("sxteacher", result);
         }
     }
 }
