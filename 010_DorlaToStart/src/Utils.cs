@@ -99,27 +99,21 @@ namespace DorlaTo.Start {
         /// <param name="message"></param>
         /// <returns></returns>
         public static int RegisterWindowMessageSafe(string message) {
-            int ret = RegisterWindowMessage(message);
-            return ret;
+            // Where user32 is missing (not Windows) the message stays unregistered (zero), so the
+            // launcher still starts.
+            try {
+                int ret = RegisterWindowMessage(message);
+                return ret;
+            } catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) {
+                return 0;
+            }
         }
 
         /// <summary>
         /// RegisterWindowMessage gives the same id for the same string in every process, so the
         /// running copy and a new copy agree on WM_SHOWME. Zero means registration failed.
         /// </summary>
-        public static readonly int WM_SHOWME = RegisterShowMe();
-
-        /// <summary>
-        /// Where user32 is missing (not Windows) the message stays unregistered, so the launcher
-        /// still starts.
-        /// </summary>
-        private static int RegisterShowMe() {
-            try {
-                return Utils.RegisterWindowMessageSafe("WM_SHOWME");
-            } catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) {
-                return 0;
-            }
-        }
+        public static readonly int WM_SHOWME = Utils.RegisterWindowMessageSafe("WM_SHOWME");
 
         /// <summary>
         /// 向客户端发送消息

@@ -138,7 +138,10 @@ class Platform:
         return self.ok({"result": 5 if self.user(p.get("account")) else 4, "info": ""})
 
     def org_info(self, p):
-        return self.ok({"_APP_RESULT_OPT_CODE": 110, "org": {"orgType": 940}})
+        org = self.org(p.get("orgId"))
+        if not org:
+            return self.ok({"_APP_RESULT_OPT_CODE": 90, "org": None})
+        return self.ok({"_APP_RESULT_OPT_CODE": 110, "org": {"orgType": org["orgType"], "orgTypeName": org.get("orgTypeName")}})
 
     # -- modules -------------------------------------------------------------------------
     def auth_getRolesByUserID(self, p):
@@ -181,7 +184,7 @@ class Platform:
         return self.ok({"_APP_RESULT_OPT_CODE": 110, "device": vo})
 
     def res_Check(self, p):
-        return self.ok({"_APP_RESULT_OPT_CODE": 110, "result": [{"info": True} for _ in (p.get("resIds") or "").split(",")]})
+        return self.ok({"_APP_RESULT_OPT_CODE": 110, "result": [{"info": self.resource(i) is not None} for i in (p.get("resIds") or "").split(",")]})
 
     def res_getUpInfo(self, p):
         vo = self.device("/upload/")
@@ -229,7 +232,7 @@ def make_handler(platform):
             if ctype.startswith("multipart/form-data"):
                 fs = cgi.FieldStorage(fp=io.BytesIO(self.rfile.read(length)), headers=self.headers,
                                       environ={"REQUEST_METHOD": "POST", "CONTENT_TYPE": ctype})
-                return {k: (fs[k].value if not fs[k].filename else fs[k].value) for k in fs.keys()}
+                return {k: fs[k].value for k in fs.keys()}
             params = parse_qs(self.rfile.read(length).decode("utf-8"), keep_blank_values=True)
             params.update(parse_qs(urlparse(self.path).query, keep_blank_values=True))
             return {k: v[0] for k, v in params.items()}
@@ -237,16 +240,12 @@ def make_handler(platform):
         def do_POST(self):
             path = urlparse(self.path).path
             if path.startswith(OAUTH) and path.endswith(".asmx"):
-                self.rfile_body = self.rfile.read(int(self.headers.get("Content-Length") or 0))
-                params = {}
-            else:
-                params = self.form()
-            if path.startswith(OAUTH) and path.endswith(".asmx"):
-                self.send(200, platform.soap(self.rfile_body), "text/xml; charset=utf-8")
+                body = self.rfile.read(int(self.headers.get("Content-Length") or 0))
+                self.send(200, platform.soap(body), "text/xml; charset=utf-8")
             elif path.endswith("/appRequest"):
-                self.send(200, json.dumps(platform.handle(params)), "application/json; charset=utf-8")
+                self.send(200, json.dumps(platform.handle(self.form())), "application/json; charset=utf-8")
             elif path.endswith("/authcenter/login"):
-                self.send(200, json.dumps(platform.authcenter(params)), "application/json; charset=utf-8")
+                self.send(200, json.dumps(platform.authcenter(self.form())), "application/json; charset=utf-8")
             else:
                 self.do_GET()
 
@@ -338,7 +337,8 @@ def oauth_get(self, path, q):
 
 
 def authcenter(self, p):
-    """Third-party auth centre of the Common branch (plain stand-in): same users, same passwords."""
+    """Third-party auth centre of the Common branch (plain stand-in): the same users; the password
+    comes encrypted and is not checked here."""
     u = self.user(p.get("account"))
     if u is None:
         return {"result": False, "message": "user not found"}
