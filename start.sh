@@ -5,6 +5,8 @@
 # sharing out/ftp-userdata. Without a display it runs under xvfb-run.
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# The forms scale by font: out/fonts.conf gives them fonts measured as designed (README).
+export FONTCONFIG_FILE="$PWD/out/fonts.conf"
 export TEMP=${TEMP:-/tmp}
 mkdir -p out/ftp/share out/ftp/upload
 [ -f out/ftp/share/lesson.txt ] || { echo "Lesson plan for week one." > out/ftp/share/lesson.txt; echo "An old worksheet." > out/ftp/share/old.txt; head -c 8M /dev/zero > out/ftp/share/lecture.bin; }

@@ -41,6 +41,9 @@ namespace DorlaTo.Homepage.View
                 this.Controls.Remove(_page);
                 _page.Dispose();
             }
+            // At Load the hosted view still has a form's default size (Mono docks it once it is shown);
+            // a page laid out below its design size loses its columns' anchors, so take the host's size.
+            if (Parent != null) Size = Parent.ClientSize;
             _page = new UcHomeNewPage { Dock = DockStyle.Fill };
             this.Controls.Add(_page);
             _page.BringToFront();

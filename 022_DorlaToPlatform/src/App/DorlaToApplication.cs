@@ -64,6 +64,10 @@ namespace DorlaTo.Platform.Core.App {
                 Shell = null;
                 OnShellLoaded();
                 if (!MyApp.Runtime.IsRestart) break;
+                // 注销：如同退出后再启动，保存并重新初始化启动处理器（它建立新的登录窗体）
+                OnAppExit();
+                boot.Dispose();
+                boot.Initial(this);
             }
             OnAppExit();
             boot.Dispose();

@@ -40,7 +40,9 @@ namespace DorlaTo.Common.Controls.CustomButton
 
         protected override void OnPaint(PaintEventArgs pe)
         {
-            Image = Current();
+            // Setting Image invalidates the control again: only a changed state sets it.
+            Image current = Current();
+            if (Image != current) Image = current;
             base.OnPaint(pe);
             if (!string.IsNullOrEmpty(Text))
                 TextRenderer.DrawText(pe.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
