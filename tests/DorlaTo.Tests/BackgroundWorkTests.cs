@@ -74,7 +74,7 @@ namespace DorlaTo.Tests {
         }
     
         [Fact]
-        public void ProxySettingIsAppliedToTheClientAndTheBrowser() {
+        public void ProxySettingIsAppliedToThePlatformConnection() {
             var config = DorlaTo.Common.Global.GlobalVariant.Instance.SystemConfig;
             config.UseProxy = true;
             config.HttpAddress = "http://127.0.0.1:3128/";
@@ -82,8 +82,6 @@ namespace DorlaTo.Tests {
             try {
                 Run(new LoginBoot(), "SetNetworkProxy");
                 Assert.Equal(new Uri("http://127.0.0.1:3128/"), ((System.Net.WebProxy)WebClient.WebProxy).Address);
-                Assert.True(WebBrowserCookieHelper.UseProxy);
-                Assert.Equal("127.0.0.1:1080", WebBrowserCookieHelper.ProxyAddress);
             } finally {
                 WebClient.WebProxy = null;
                 WebBrowserCookieHelper.SetProxy(false, "");

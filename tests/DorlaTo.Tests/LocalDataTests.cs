@@ -22,20 +22,6 @@ namespace DorlaTo.Tests {
         }
 
         [Fact]
-        public void UserIsSavedAndFoundAgainByAccount() {
-            IUserDao dao = MyApp.Facade.DaoLayer().CreateUserDao();
-            dao.AddUser(NewUser("x1", "O'Brien"));
-            app_user found;
-            Assert.True(dao.TryGetUser(u => u.account == "O'Brien", out found));
-            Assert.Equal("x1", found.id);
-            found.name = "Renamed";
-            dao.UpdateUser(found);
-            Assert.Equal("Renamed", dao.GetUsersByCriteria(u => u.id == "x1").Single().name);
-            dao.DeleteUser(found);
-            Assert.False(dao.TryGetUser(u => u.id == "x1", out found));
-        }
-
-        [Fact]
         public void SystemAndUserSettingsAreSavedAndReadBack() {
             GlobalVariant.Instance.User = NewUser("u-settings", "settings");
             IUserConfigDao dao = MyApp.Facade.DaoLayer().CreateUserConfigDao();

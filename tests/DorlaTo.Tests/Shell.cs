@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,16 +16,17 @@ namespace DorlaTo.Tests {
     /// LoginBoot reads them after sign-in, then Form3 shown.
     /// </summary>
     static class Shell {
-        /// <summary>A fresh database with teacher1 signed in and the user settings read.</summary>
-        public static void SignIn() {
+        /// <summary>A fresh database with teacher1 signed in and the user settings read (after stored, if given).</summary>
+        public static void SignIn(Action stored = null) {
             PlatformFixture.ResetSettings();
             LoginViewModel vm = new LoginViewModel();
             if (!vm.Authentication("teacher1", "pass123", false, false)) throw new InvalidOperationException(vm.ErrorMessage);
+            if (stored != null) stored();
             typeof(LoginBoot).GetMethod("GetUserConfig", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new LoginBoot(), null);
         }
 
-        public static Form3 Open() {
-            SignIn();
+        public static Form3 Open(Action stored = null) {
+            SignIn(stored);
             MyApp.Runtime.IsRestart = false;
             Form3 shell = new Form3();
             MyApp.Instance.Shell = shell;
@@ -48,6 +50,13 @@ namespace DorlaTo.Tests {
                 type = type.BaseType;
             }
             return (T)field.GetValue(owner);
+        }
+
+        public static IEnumerable<Control> Descendants(Control parent) {
+            foreach (Control child in parent.Controls) {
+                yield return child;
+                foreach (Control inner in Descendants(child)) yield return inner;
+            }
         }
 
         /// <summary>The module views the shell hosts.</summary>

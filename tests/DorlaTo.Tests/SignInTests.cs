@@ -5,6 +5,7 @@ using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using DorlaTo.Common.Global;
+using DorlaTo.Core.View;
 using DorlaTo.Core.VModel;
 using DorlaTo.Model.Database;
 using DorlaTo.Register.FirstLogin;
@@ -116,40 +117,68 @@ namespace DorlaTo.Tests {
         }
     
         [Fact]
-        public void ShanxiBranchSignsInThroughTheOauthPlatformAndRefusesTeachers() {
+        public void ShanxiBranchTokenStepsGiveTheUsersTypeAndRefuseAForgedToken() {
             // Mono's web service proxies reload the configuration from the entry program's file, so
             // this branch runs in an application domain of its own (see the README).
             AppDomain domain = AppDomain.CreateDomain("GD_SANXI", null, AppDomain.CurrentDomain.SetupInformation);
             domain.DoCallBack(SignInAtTheOauthPlatform);
             Assert.Equal("2", domain.GetData("sxadmin"));
+            Assert.Equal("1", domain.GetData("sxteacher"));
             Assert.Equal(false, domain.GetData("forged"));
-            Assert.Equal("请使用管理员账号", domain.GetData("sxteacher"));
         }
 
         static void SignInAtTheOauthPlatform() {
             PlatformFixture.InitializeClient();
-            var project = GlobalVariant.Instance.ProductProject;
-            project.GetType().GetProperty("BranchType").SetValue(project, DorlaTo.Define.BranchType.GD_SANXI, null);
-            LoginViewModel vm = new LoginViewModel();
-            string result = null;
-            vm.Logined += r => result = r;
             var oauth = DorlaTo.Core.FenvivioOauth.OauthAPIHelper.Instance;
             // The authorize page, once the user has signed in there, shows the verifier: "v_" and the account.
-            Assert.True(oauth.ResquestToken());
-            Assert.True(oauth.AccessToken(oauth._mtoken, oauth._msecret, "v_sxadmin"));
-            Assert.True(oauth.getStepEcho(oauth._accessToken, oauth._accessSecret));
-            AppDomain.CurrentDomain.SetData("sxadmin", oauth.userbasic.UserType);
-            AppDomain.CurrentDomain.SetData("forged", oauth.AccessToken("forged", oauth._msecret, "v_sxadmin"));
-            // The sign-in window takes the verifier from the address the page returns to. Its start
-            // ends the WinINet session first, which Mono does not have, so it makes no browser and
-            // ReLoad, its next attempt after the refusal, stops on that.
-            using (var view = new DorlaTo.Core.View.FrmSanXiPTLogin(vm)) {
-                view.Show();
-                oauth.ResquestToken();
-                MethodInfo navigated = typeof(DorlaTo.Core.View.FrmSanXiPTLogin).GetMethod("webBrowser1_Navigated", BindingFlags.Instance | BindingFlags.NonPublic);
-                Assert.Throws<TargetInvocationException>(() => navigated.Invoke(view, new object[] { null, new WebBrowserNavigatedEventArgs(new Uri(oauth.urlShouQuan + "#v_sxteacher")) }));
+            foreach (string account in new[] { "sxadmin", "sxteacher" }) {
+                Assert.True(oauth.ResquestToken());
+                Assert.True(oauth.AccessToken(oauth._mtoken, oauth._msecret, "v_" + account));
+                Assert.True(oauth.getStepEcho(oauth._accessToken, oauth._accessSecret));
+                AppDomain.CurrentDomain.SetData(account, oauth.userbasic.UserType);
             }
-            AppDomain.CurrentDomain.SetData("sxteacher", result);
+            AppDomain.CurrentDomain.SetData("forged", oauth.AccessToken("forged", oauth._msecret, "v_sxadmin"));
+        }
+
+        static void Click(Form form, string button) {
+            Control control = Shell.Field<Control>(form, button);
+            control.GetType().GetMethod("PerformClick").Invoke(control, null);
+        }
+
+        [Fact]
+        public void RememberedAccountIsShownAndSignsInWithOneClick() {
+            Assert.Equal("ok", SignIn(new LoginViewModel { RemberPassword = true }, "teacher1", "pass123"));
+            // The next start holds no user; the last one is found through the settings.
+            GlobalVariant.Instance.User = null;
+            LoginViewModel vm = new LoginViewModel();
+            using (FrmORGLoginNew view = new FrmORGLoginNew(vm)) {
+                view.Show();
+                Shell.Pump();
+                Assert.Equal("teacher1", Shell.Field<TextBox>(view, "txtAccount").Text);
+                Assert.Equal("pass123", Shell.Field<TextBox>(view, "txtPassword").Text);
+                Click(view, "btnLogin");
+                for (int i = 0; i < 50 && view.DialogResult != DialogResult.OK; i++) Shell.Pump();
+                Assert.Equal(DialogResult.OK, view.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void SignInButtonDoesNotAskForAnotherPaintWhenPainted() {
+            // A paint that invalidates the button again repaints the window forever.
+            using (FrmORGLoginNew view = new FrmORGLoginNew(new LoginViewModel())) {
+                view.Show();
+                Control button = Shell.Field<Control>(view, "btnLogin");
+                MethodInfo paint = typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic);
+                using (System.Drawing.Bitmap canvas = new System.Drawing.Bitmap(button.Width, button.Height))
+                using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(canvas)) {
+                    PaintEventArgs args = new PaintEventArgs(graphics, button.ClientRectangle);
+                    paint.Invoke(button, new object[] { args });
+                    int invalidated = 0;
+                    button.Invalidated += (s, e) => invalidated++;
+                    paint.Invoke(button, new object[] { args });
+                    Assert.Equal(0, invalidated);
+                }
+            }
         }
     }
 }

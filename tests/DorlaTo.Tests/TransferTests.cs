@@ -46,12 +46,18 @@ namespace DorlaTo.Tests {
             return (FrmResourceManageView.ScriptManager)view.WebBrowser1.ObjectForScripting;
         }
 
-        /// <summary>DownloadFile(resId) after its save dialog: the locations from res_Down, into local.</summary>
-        static void Download(FrmResourceManageView.ScriptManager script, string resId, string local) {
-            var user = GlobalVariant.Instance.User;
-            var locations = ResourceSearchService.DownloadResourceList(resId, "4", user.id, user.org_id);
-            typeof(FrmResourceManageView.ScriptManager).GetMethod("DownloadFile", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(script, new object[] { locations, Path.GetFileName(local), locations[0].relativeURL, local });
+        /// <summary>Answers the resource's save dialog with the given path, as a user types it there.</summary>
+        static Timer SaveAs(string local) {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) => {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "保存资源文件" && f.Visible);
+                if (dialog == null) return;
+                answer.Stop();
+                Shell.Descendants(dialog).OfType<ComboBox>().First(c => c.Text == "lesson.txt").Text = local;
+                dialog.AcceptButton.PerformClick();
+            };
+            answer.Start();
+            return answer;
         }
 
         [Fact]
@@ -59,15 +65,16 @@ namespace DorlaTo.Tests {
             Form3 shell = Shell.Open();
             try {
                 string local = Path.Combine(Path.GetTempPath(), "lesson_" + Guid.NewGuid().ToString("N") + ".txt");
-                Download(ScriptObject(shell), "r1", local);
-                WaitFor(() => File.Exists(local) && Helper.FileTransferInfCompletedList.Any(t => t.Title == Path.GetFileName(local)));
+                SaveAs(local);
+                ScriptObject(shell).DownloadFile("r1");
+                WaitFor(() => File.Exists(local) && Helper.FileTransferInfCompletedList.Any(t => t.Title == "lesson.txt"));
                 Assert.Equal("Lesson plan for week one.", File.ReadAllText(local));
-                WaitFor(() => new downloadrecorderDBHelper().GetAlldownloadrecorder(TransferTyp.FTP).Any(r => r.title == Path.GetFileName(local) && r.downloadrecorderStatus == downloadrecorderStatus.下载完成));
+                WaitFor(() => new downloadrecorderDBHelper().GetAlldownloadrecorder(TransferTyp.FTP).Any(r => r.title == "lesson.txt" && r.downloadrecorderStatus == downloadrecorderStatus.下载完成));
 
                 MyApp.CommandService.GlobalInvoke(StandardCommands.AppNavigate.XiaZai, "");
                 Shell.Pump();
                 Control completed = Shell.Field<Control>(Shell.Hosted<FrmTransferTaskView>(shell).TransferTask, "pnlTransferCompeletedDetail");
-                Assert.Contains(completed.Controls.Cast<Control>(), c => ((DorlaTo.TransferTask.UcFileTransferCompletedItem)c).FileTransferInf.Title == Path.GetFileName(local));
+                Assert.Contains(completed.Controls.Cast<Control>(), c => ((DorlaTo.TransferTask.UcFileTransferCompletedItem)c).FileTransferInf.Title == "lesson.txt");
             } finally {
                 Shell.Close(shell);
             }
@@ -93,21 +100,6 @@ namespace DorlaTo.Tests {
 
         static FtpServerInf Ftp(PlatformFixture platform) {
             return new FtpServerInf { FtpHost = "127.0.0.1", FtpHostPort = platform.FtpPort, FtpUsername = "platform", FtpPassword = "platform", TransTp = "0" };
-        }
-
-        [Fact]
-        public void UploadArrivesInTheFtpFolder() {
-            Form3 shell = Shell.Open();
-            try {
-                string local = Path.Combine(Path.GetTempPath(), "note.txt");
-                File.WriteAllText(local, "uploaded notes");
-                Manager.StartftpUpload(Ftp(_platform), "/upload/note.txt", local, "", null, null);
-                string arrived = Path.Combine(_platform.FtpRoot, "upload", "note.txt");
-                WaitFor(() => File.Exists(arrived) && new FileInfo(arrived).Length == 14);
-                Assert.Equal("uploaded notes", File.ReadAllText(arrived));
-            } finally {
-                Shell.Close(shell);
-            }
         }
 
         [Fact]

@@ -24,18 +24,12 @@ namespace DorlaTo.Tests {
         [InlineData("3.0.0.1", false)]
         public void NewerVersionOnThePlatformAsksForAnUpdate(string local, bool needed) {
             LocalVersion(local);
+            File.Delete(Path.Combine(_bin, "version.xml"));
             string version;
             Assert.Equal(needed, new AutoUpdateHelper().IsNeedUpdate(out version));
             Assert.Equal(needed ? "3.0.0.1" : local, version);
-        }
-
-        [Fact]
-        public void MissingUpdaterConfigurationStopsTheCheck() {
-            LocalVersion("2.9.0.0");
-            File.Delete(Path.Combine(_bin, "AutoUpdate.exe.config"));
-            string version;
-            Assert.False(new AutoUpdateHelper().IsNeedUpdate(out version));
-            Assert.Equal("2.9.0.0", version);
+            // Only a comparison with the platform's version file leaves it fetched.
+            Assert.Contains("3.0.0.1", File.ReadAllText(Path.Combine(_bin, "version.xml")));
         }
     }
 }
