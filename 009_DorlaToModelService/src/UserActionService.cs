@@ -169,7 +169,6 @@ namespace DorlaTo.ModelService
                 ftpsinf.FtpPassword = this.FtpPwd;
                 ftpsinf.FtpHost = userdatahost;
                 ftpsinf.FtpHostPort = int.Parse(userdataport);
-                ftpsinf.TransTp = "0";
                 ResourceFileTaskComHandler fhandle = null;
 
                 foreach (string file in files)

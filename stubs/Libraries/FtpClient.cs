@@ -60,12 +60,11 @@ namespace DorlaTo.ICore.ITransfer
             return string.Format("http://{0}/{1}/{2}", endpoint, bucket, (key ?? "").TrimStart('/'));
         }
 
-        /// <summary>Copies a stream, raising progress, until done or closed; returns the bytes copied.</summary>
-        protected long Copy(Stream from, Stream to, long total)
+        /// <summary>Copies a stream after the bytes already done, raising progress, until done or closed; returns the bytes done.</summary>
+        protected long Copy(Stream from, Stream to, long total, long done = 0)
         {
             byte[] buffer = new byte[64 * 1024];
             Stopwatch watch = Stopwatch.StartNew();
-            long done = 0;
             int n;
             while (!Closed && (n = from.Read(buffer, 0, buffer.Length)) > 0)
             {

@@ -1,6 +1,7 @@
 // Stand-in for the modified MyDownloader library (not served by any registry): a downloader that
 // fetches one location (ftp:// with credentials, or http://) into a local file, can be paused with
-// Close, and reports its state. Only the members the client calls.
+// Close and resumed from the bytes it already has, and reports its state. Only the members the
+// client calls.
 using System;
 using System.IO;
 using System.Net;
@@ -54,6 +55,8 @@ namespace MyDownloader.Core
 
         public void InitialData(ResourceLocation location, ResourceLocation[] mirrors, string localFile, int segments)
         {
+            // The bytes fetched so far wait in a part file; only a paused download goes on with them.
+            if (State != DownloaderState.Paused) File.Delete(localFile + ".part");
             _location = location;
             _localFile = localFile;
             State = DownloaderState.Prepared;
@@ -70,6 +73,8 @@ namespace MyDownloader.Core
         {
             Closed = false;
             State = DownloaderState.Working;
+            string part = _localFile + ".part";
+            long offset = File.Exists(part) ? new FileInfo(part).Length : 0;
             WebRequest request = WebRequest.Create(_location.URL);
             if (_location.Authenticate) request.Credentials = new NetworkCredential(_location.Login, _location.Password);
             FtpWebRequest ftp = request as FtpWebRequest;
@@ -77,15 +82,21 @@ namespace MyDownloader.Core
             {
                 ftp.Method = WebRequestMethods.Ftp.DownloadFile;
                 ftp.UseBinary = true;
+                ftp.ContentOffset = offset;
+            }
+            else if (offset > 0)
+            {
+                ((HttpWebRequest)request).AddRange(offset);
             }
             try
             {
                 using (WebResponse response = request.GetResponse())
                 using (Stream remote = response.GetResponseStream())
-                using (FileStream local = File.Create(_localFile))
+                using (FileStream local = new FileStream(part, FileMode.Append))
                 {
-                    FileSize = Copy(remote, local, response.ContentLength);
+                    FileSize = Copy(remote, local, response.ContentLength < 0 ? -1 : offset + response.ContentLength, offset);
                 }
+                File.Move(part, _localFile);
                 State = DownloaderState.Ended;
             }
             catch (OperationCanceledException)

@@ -114,13 +114,24 @@ class Platform:
                  password=p["password"], account_status=1)
         return self.ok({"result": True})
 
+    def synced(self, record, account, name, password):
+        """A platform account made from the auth centre's or the OAuth platform's record of it."""
+        self.data["users"].append({"id": record.get("id") or secrets.token_hex(4), "account": account, "password": password,
+                                   "name": name, "user_type": record["user_type"], "org_id": record["org_id"],
+                                   "account_type": 1, "account_status": 1,
+                                   "deadline_start": record["deadline_start"], "deadline_end": record["deadline_end"]})
+
+    def centre_user(self, account):
+        return next((u for u in self.data["authCentreUsers"] if u["account"].lower() == (account or "").lower()), None)
+
     def checkAndSyncAccount(self, p):
-        """Common branch: the auth centre's account is found (5) or created here (3)."""
+        """Common branch: the auth centre's account is found (5) or created here from its record (3)."""
         if self.user(p.get("account")):
             return self.ok({"result": 5, "info": ""})
-        self.data["users"].append({"id": p.get("userid") or secrets.token_hex(4), "account": p.get("account"), "password": "",
-                                   "name": p.get("name"), "user_type": int(p.get("userType") or 27), "org_id": "org1",
-                                   "account_type": 1, "account_status": 1, "deadline_start": "2020-01-01", "deadline_end": "2099-12-31"})
+        record = self.centre_user(p.get("account"))
+        if record is None:
+            return self.ok({"result": 4, "info": "no such account at the auth centre"})
+        self.synced(record, record["account"], p.get("name"), record["password"])
         return self.ok({"result": 3, "info": ""})
 
     def checkAccountSync(self, p):
@@ -129,9 +140,10 @@ class Platform:
 
     def accountSync(self, p):
         if not self.user(p.get("account")):
-            self.data["users"].append({"id": secrets.token_hex(4), "account": p.get("account"), "password": "00000",
-                                       "name": p.get("name"), "user_type": 27, "org_id": "org1", "account_type": 1,
-                                       "account_status": 1, "deadline_start": "2020-01-01", "deadline_end": "2099-12-31"})
+            record = next((u for u in self.data["oauthUsers"] if u["account"] == p.get("account")), None)
+            if record is None:
+                return self.ok({"result": 4, "info": "no such account on the OAuth platform"})
+            self.synced(record, record["account"], p.get("name"), "00000")
         return self.ok({"result": 5, "info": ""})
 
     def userSync(self, p):
@@ -145,7 +157,8 @@ class Platform:
 
     # -- modules -------------------------------------------------------------------------
     def auth_getRolesByUserID(self, p):
-        return self.ok(self.data["roles"])
+        u = next((x for x in self.data["users"] if x["id"] == p.get("userid")), None)
+        return self.ok([r for r in self.data["roles"] if u and r["roleID"] in u.get("roles", [])])
 
     def an_ListAnnouncementMapByParam(self, p):
         rows = [n for n in self.data["notices"] if n["orgId"] == p.get("orgID")]
@@ -337,9 +350,9 @@ def oauth_get(self, path, q):
 
 
 def authcenter(self, p):
-    """Third-party auth centre of the Common branch (plain stand-in): the same users; the password
-    comes encrypted and is not checked here."""
-    u = self.user(p.get("account"))
+    """Third-party auth centre of the Common branch (plain stand-in): the platform's users and its
+    own (authCentreUsers); the password comes encrypted and is not checked here."""
+    u = self.user(p.get("account")) or self.centre_user(p.get("account"))
     if u is None:
         return {"result": False, "message": "user not found"}
     return {"result": True, "guid": secrets.token_hex(8), "message": "",

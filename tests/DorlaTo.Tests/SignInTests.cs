@@ -163,6 +163,32 @@ namespace DorlaTo.Tests {
         }
 
         [Fact]
+        public void ProxyButtonOpensTheProxySettingsAndAppliesThemToThePlatformConnection() {
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) => {
+                FrmProxy proxy = Application.OpenForms.OfType<FrmProxy>().FirstOrDefault(f => f.Visible);
+                if (proxy == null) return;
+                answer.Stop();
+                Shell.Field<CheckBox>(proxy, "chkUseProxy").Checked = true;
+                Shell.Field<TextBox>(proxy, "txtAddress").Text = "http://127.0.0.1:3128/";
+                Shell.Field<Button>(proxy, "btnOk").PerformClick();
+            };
+            try {
+                using (FrmORGLoginNew view = new FrmORGLoginNew(new LoginViewModel())) {
+                    view.Show();
+                    answer.Start();
+                    Button button = Shell.Field<Button>(view, "btnProxy");
+                    button.Visible = true;  // as with proxyEnable true
+                    button.PerformClick();
+                }
+                Assert.Equal(new Uri("http://127.0.0.1:3128/"), ((WebProxy)WebClient.WebProxy).Address);
+            } finally {
+                answer.Stop();
+                WebClient.WebProxy = null;
+            }
+        }
+
+        [Fact]
         public void SignInButtonDoesNotAskForAnotherPaintWhenPainted() {
             // A paint that invalidates the button again repaints the window forever.
             using (FrmORGLoginNew view = new FrmORGLoginNew(new LoginViewModel())) {

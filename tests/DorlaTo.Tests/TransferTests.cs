@@ -99,11 +99,11 @@ namespace DorlaTo.Tests {
         }
 
         static FtpServerInf Ftp(PlatformFixture platform) {
-            return new FtpServerInf { FtpHost = "127.0.0.1", FtpHostPort = platform.FtpPort, FtpUsername = "platform", FtpPassword = "platform", TransTp = "0" };
+            return new FtpServerInf { FtpHost = "127.0.0.1", FtpHostPort = platform.FtpPort, FtpUsername = "platform", FtpPassword = "platform" };
         }
 
         [Fact]
-        public void PausedDownloadCompletesAfterResume() {
+        public void PausedDownloadGoesOnFromItsBytesAfterResume() {
             Form3 shell = Shell.Open();
             try {
                 string local = Path.Combine(Path.GetTempPath(), "lecture_" + Guid.NewGuid().ToString("N") + ".bin");
@@ -111,7 +111,12 @@ namespace DorlaTo.Tests {
                 ftp.Remotefilename = "/share/lecture.bin";
                 ResourceFileTaskInf task = Manager.StartftpDownload(new List<object> { ftp }, local, "lecture", Guid.NewGuid().ToString(), null, null, null, null);
                 bool paused = false;
+                long fetched = 0, last = 0;
                 task.FileTransferInf.Transfer.TransferProgress += (s, e) => {
+                    // Progress counts from where a run starts; a run that starts over counts from 0.
+                    if (e.BytesTransferred <= last) last = 0;
+                    fetched += e.BytesTransferred - last;
+                    last = e.BytesTransferred;
                     if (!paused) paused = Manager.PauseTransfer(task);
                 };
                 WaitFor(() => paused);
@@ -121,6 +126,7 @@ namespace DorlaTo.Tests {
                 Assert.True(Manager.ResumeTransfer(task));
                 WaitFor(() => File.Exists(local) && !File.Exists(task.FileTransferInf.LocalFileName));
                 Assert.Equal(64 * 1024 * 1024, new FileInfo(local).Length);
+                Assert.Equal(64 * 1024 * 1024, fetched);
             } finally {
                 Shell.Close(shell);
             }

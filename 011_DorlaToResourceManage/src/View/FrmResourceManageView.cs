@@ -299,7 +299,6 @@ namespace DorlaTo.ResourceManage.View
                     serverinf.FtpHostPort = vo.ftpPort;
                     serverinf.FtpUsername = vo.ftpUser;
                     serverinf.FtpPassword = vo.ftpPWD;
-                    serverinf.TransTp = vo.deviceType.ToString();
 
                     IResourceFileManager mapService = MyApp.ServiceLocator.GetInstance<IUnityContainer>().Resolve<IResourceFileManager>("ResourceTaskManager");
                     mapService.FtpFileDelete(serverinf, vo.relativeURL);

@@ -28,7 +28,7 @@ namespace DorlaTo.ICore.ITransfer {
     }
 
     /// <summary>
-    /// FTP 或云存储服务器；TransTp 为 "0" 时是 FTP
+    /// FTP 或云存储服务器；TransTp 为 "0"（缺省）时是 FTP
     /// </summary>
     public class FtpServerInf {
         public string FtpHost { get; set; }
@@ -38,7 +38,7 @@ namespace DorlaTo.ICore.ITransfer {
         public string Key { get; set; }
         public string Remotefilename { get; set; }
         public string Bucket { get; set; }
-        public string TransTp { get; set; }
+        public string TransTp { get; set; } = "0";
     }
 
     /// <summary>

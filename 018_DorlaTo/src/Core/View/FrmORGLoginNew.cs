@@ -553,6 +553,7 @@ namespace DorlaTo.Core.View
             this.Activated += new EventHandler(FrmORGLoginNew_Activated);
             this.chkPassword.CheckedChanged += new EventHandler(chkPassword_CheckedChanged);
             this.chkAuto.CheckedChanged += new EventHandler(chkAuto_CheckedChanged);
+            this.btnProxy.Click += new EventHandler(button1_Click);
         }
 
         void chkAuto_CheckedChanged(object sender, EventArgs e)
@@ -602,6 +603,7 @@ namespace DorlaTo.Core.View
             this.Activated -= new EventHandler(FrmORGLoginNew_Activated);
             this.chkPassword.CheckedChanged -= new EventHandler(chkPassword_CheckedChanged);
             this.chkAuto.CheckedChanged -= new EventHandler(chkAuto_CheckedChanged);
+            this.btnProxy.Click -= new EventHandler(button1_Click);
         }
         private void pboxsavepassword_Click(object sender, EventArgs e)
         {
