@@ -37,7 +37,7 @@ namespace DorlaTo.Platform.Core.MVVM {
             bool formattingEnabled, DataSourceUpdateMode mode, bool nullValueAsDefault) where TViewModel : ViewModel where TControl : Control {
             Binding binding = new Binding(MemberName(controlProperty), viewModel, MemberName(viewModelProperty), formattingEnabled, mode);
             if (nullValueAsDefault) binding.NullValue = default(TValue);
-            // 空字符串显示为 ""：Mono 的控件把 null 文本当作一次改变并引发 TextChanged（.NET 不会）
+            // 为 null 的字符串显示为 ""：Mono 的控件把 null 文本当作一次改变并引发 TextChanged（.NET 不会）
             else if (typeof(TValue) == typeof(string)) binding.NullValue = string.Empty;
             control.DataBindings.Add(binding);
             return binding;
