@@ -69,9 +69,9 @@ namespace DorlaTo.Model.ResModel
         /// <returns>有则true</returns>
         public virtual bool HasWidthHeightInfo()
         {
-            // Throws InvalidOperationException when width or height is null, so this is not a
-            // null-safe check; values are truncated to int, so 0.5 counts as zero.
-            return (int)res.width.Value > 0 && (int)res.height.Value > 0;
+            // Returns false when width or height is null; values are truncated to int, so 0.5
+            // counts as zero.
+            return res.width.HasValue && res.height.HasValue && (int)res.width.Value > 0 && (int)res.height.Value > 0;
         }
         /// <summary>
         /// 克隆资源
