@@ -93,7 +93,7 @@ namespace DorlaTo.Model.ResModel.Vo
                                 field.SetValue(vo, Convert.ToBoolean(element.Value));
                                 break;
                             case "System.Double":
-                                field.SetValue(vo, Convert.ToDouble(element.Value));
+                                field.SetValue(vo, Convert.ToDouble(element.Value, System.Globalization.CultureInfo.InvariantCulture));
                                 break;
 
                             default:
