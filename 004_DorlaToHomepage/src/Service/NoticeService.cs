@@ -94,7 +94,7 @@ namespace DorlaTo.Homepage.Service
             {
                 return false;
             }
-            return true;
+            return false;
         }
 
 
