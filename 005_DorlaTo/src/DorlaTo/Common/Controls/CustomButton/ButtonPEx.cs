@@ -223,15 +223,15 @@ namespace DorlaTo.Common.Controls.CustomButton
                 case EnumOpr.Down:
                     // The normal image is drawn over the state image, so the state image shows
                     // only through transparent parts of the normal image.
-                    g.DrawImage(_DownImage,rect);
+                    if (_DownImage != null) g.DrawImage(_DownImage,rect);
                     g.DrawImage(_NormalImage, rect);
                     break;
                 case EnumOpr.Select:
-                    g.DrawImage(_SelectImage, rect);
+                    if (_SelectImage != null) g.DrawImage(_SelectImage, rect);
                     g.DrawImage(_NormalImage, rect);
                     break;
                 case EnumOpr.Over:
-                    g.DrawImage(_HoverImage, rect);
+                    if (_HoverImage != null) g.DrawImage(_HoverImage, rect);
                     g.DrawImage(_NormalImage, rect);
                     break;
             }
