@@ -48,6 +48,7 @@ namespace DorlaTo.Common.Controls.CustomButton
             {
                 // Buttons are forced visible so ones hidden elsewhere still appear in the group.
                 ex.Visible = true;
+                ex.Click -= ex_Click;
                 ex.Click += ex_Click;
                 flowLayoutPanel1.Controls.Add(ex);
             }
