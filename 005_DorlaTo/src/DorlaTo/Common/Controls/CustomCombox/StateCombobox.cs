@@ -287,6 +287,10 @@ namespace DorlaTo.Common.Controls.CustomCombox
             item.Dispose();
             ItemsPanel.Controls.Remove(item);
             Items.Remove(item);
+            if (item == _selectItem)
+            {
+                _selectItem = null;
+            }
             AdjustContainer();
         }
         /// <summary>
@@ -376,7 +380,7 @@ namespace DorlaTo.Common.Controls.CustomCombox
         void item_CloseClick(object sender, EventArgs e)
         {
             // ItemRemoved fires before the row is disposed and taken out of the list.
-            if (ItemRemoved != null)
+            if (ItemRemoved != null && this._selectItem != null)
             {
                 ItemRemoved(sender, new ComboItemEvnetArgs(this._selectItem.ID, this._selectItem.Comment, this._selectItem.Tag));
             }
