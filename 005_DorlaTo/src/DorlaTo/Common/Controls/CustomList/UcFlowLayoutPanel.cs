@@ -169,7 +169,7 @@ namespace DorlaTo.Common.Controls.CustomList
         public void AddItem(UcListItem item)
         {
             // 是否添加成功
-            if (this.IsExUpperRange) return;
+            if (this.IsInUpperRange) return;
 
             this.Controls.Add(item);
             this.Items.Add(item);
@@ -223,8 +223,7 @@ namespace DorlaTo.Common.Controls.CustomList
         {
             get
             {
-                // This is true only above 18 entries, while IsInUpperRange is true from 18. At
-                // exactly 18 entries, AddItem still accepts one more.
+                // This is true only above 18 entries, while IsInUpperRange is true from 18.
                 if (this.Items.Count > 18)
                 {
                     return true;
