@@ -349,6 +349,9 @@ namespace DorlaTo.Common.Controls.CustomList
             pctImage.BackgroundImage = null;
 
             //鼠标移上事件检测
+            pctImage.MouseEnter -= new EventHandler(pctImage_MouseEnter);
+            pctImage.MouseLeave -= new EventHandler(pctImage_MouseLeave);
+            pctImage.Click -= new EventHandler(pctImage_Click);
             pctImage.MouseEnter += new EventHandler(pctImage_MouseEnter);
             pctImage.MouseLeave += new EventHandler(pctImage_MouseLeave);
 
