@@ -229,14 +229,14 @@ namespace DorlaTo.Common.Controls.CustomPanle
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                     // Setting Region clips the control to the rounded shape, so corners outside it
                     // are neither painted nor hit-tested.
-                    this.Region = new Region(_GraphicsPath);
+                    this.ApplyRegion(_GraphicsPath, e.Graphics);
                     // Back fills the whole region first, and the gradient is painted over it.
                     e.Graphics.FillRegion(new SolidBrush(mBack), this.Region);
                     LinearGradientBrush myBrush = new LinearGradientBrush
                         (_GraphicsPath.GetBounds(), _Color1, _Color2, gradientmode);
                     e.Graphics.FillPath(myBrush, _GraphicsPath);
 
-                    this.Region = new Region(_GraphicsPath);
+                    this.ApplyRegion(_GraphicsPath, e.Graphics);
                     myBrush.Dispose();
                 }
             }
@@ -255,9 +255,21 @@ namespace DorlaTo.Common.Controls.CustomPanle
         /// </summary>
         protected override void OnResize(EventArgs eventargs)
         {
+            base.OnResize(eventargs);
             // Refresh repaints at once, so the shape is rebuilt from the new size during the
             // resize.
             base.Refresh();
+        }
+
+        private void ApplyRegion(GraphicsPath path, Graphics g)
+        {
+            Region region = new Region(path);
+            if (this.Region != null && this.Region.Equals(region, g))
+            {
+                region.Dispose();
+                return;
+            }
+            this.Region = region;
         }
 
         /// <summary>
