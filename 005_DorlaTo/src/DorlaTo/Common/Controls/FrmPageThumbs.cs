@@ -232,6 +232,25 @@ namespace DorlaTo.Common.Controls
         /// </summary>
         private void CreateThumbPages()
         {
+            for (int k = pnlThumbs.Controls.Count - 1; k >= 0; k--)
+            {
+                var oldControl = pnlThumbs.Controls[k];
+                var oldPage = oldControl as UcPageThumb;
+                Font oldFont = null;
+                if (oldPage != null)
+                {
+                    if (oldPage.BackgroundImage != null)
+                    {
+                        oldPage.BackgroundImage.Dispose();
+                        oldPage.BackgroundImage = null;
+                    }
+                    oldFont = oldPage.Font;
+                }
+                oldControl.Dispose();
+                if (oldFont != null) oldFont.Dispose();
+            }
+            _selectedPageThumb = null;
+            _lastPage = null;
             pnlThumbs.Controls.Clear();
             int space = 5;
             int itemWidth = 92;
@@ -315,7 +334,7 @@ namespace DorlaTo.Common.Controls
             }
             catch (Exception ex)
             {
-                _logger.ErrorFormat("图片没有找到：{0}－{1}", _pageController.ThumbList[pageIndex - 1].ImagePath,ex.Message);
+                _logger.ErrorFormat("图片没有找到：{0}－{1}", pageIndex, ex.Message);
                 //不需要提示
             }
 
@@ -536,7 +555,7 @@ namespace DorlaTo.Common.Controls
                     // value is the sign of the delta. A positive value means the wheel rolled away
                     // from the user and steps back one page.
                     case WM_MOUSEWHEEL:
-                        ScrollSmallWheel((m.WParam.ToInt32()>0));
+                        ScrollSmallWheel((unchecked((int)m.WParam.ToInt64())>0));
                         break;
                     default:
                         break;
@@ -570,15 +589,15 @@ namespace DorlaTo.Common.Controls
         }
 
         /// <summary>
-        /// Steps forward by LargeChange (10). It resets to Minimum only when Value is already above
-        /// Maximum.
+        /// Steps forward by LargeChange (10), clamped to Maximum. It resets to Minimum only when
+        /// Value is already above Maximum.
         /// </summary>
         private void ScrollLargeWheel()
         {
             if (scrollBarEx1.Value > scrollBarEx1.Maximum)
                 scrollBarEx1.Value = scrollBarEx1.Minimum;
             else
-                scrollBarEx1.Value += scrollBarEx1.LargeChange;
+                scrollBarEx1.Value = Math.Min(scrollBarEx1.Value + scrollBarEx1.LargeChange, scrollBarEx1.Maximum);
         }
 
         #region 拖动相关
@@ -591,7 +610,7 @@ namespace DorlaTo.Common.Controls
         {
             if (sender == _downThumb) return;
             var page = sender as UcPageThumb;
-            if (page.IsAddStated) return;
+            if (page.IsAddStated || page.PageNumber == -1) return;
             int moveFrom = (int)e.Data.GetData(typeof(int));
             _pageController.MoveThumb(moveFrom, page.PageNumber);
             scrollBarEx1.Value = page.PageNumber;
