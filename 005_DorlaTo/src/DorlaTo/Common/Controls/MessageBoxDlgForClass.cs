@@ -321,6 +321,7 @@ namespace DorlaTo.Common.Controls
             this.lblink.TabStop = true;
             this.lblink.Text = "linkLabel1";
             this.lblink.Visible = false;
+            this.lblink.Click += new EventHandler(this.lblink_Click);
             // 
             // pnlSpliter
             // 
