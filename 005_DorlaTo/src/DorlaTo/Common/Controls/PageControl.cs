@@ -189,7 +189,7 @@ namespace DorlaTo.Common.Controls
         /// <param name="e"></param>
         private void nextPageBtn_Click(object sender, EventArgs e)
         {
-            if (currentPage != totalPage)
+            if (currentPage < totalPage)
             {
                 RefreshData(currentPage + 1);
             }
