@@ -186,7 +186,7 @@ namespace DorlaTo.Common.Controls
             base.OnPaint(e);
             try
             {
-                CalacRectangle(e.ClipRectangle);
+                CalacRectangle(ClientRectangle);
                 DrawBorder(e.Graphics);
                 DrawBackground(e.Graphics);
                 DrawBackgroundImage(e.Graphics);
@@ -530,9 +530,9 @@ namespace DorlaTo.Common.Controls
             set
             {
                 // Removing first keeps repeated assignments from stacking handlers. Handlers end
-                // up attached only when the value is true.
+                // up attached only when the value is false.
                 RemoveEvent();
-                if (value)
+                if (!value)
                 {
                     AddEvent();
                 };
@@ -601,7 +601,7 @@ namespace DorlaTo.Common.Controls
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.FromArgb(116, 116, 116);
             this.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.ForeColor = Color.FromArgb(0, 15, 255, 255);
+            this.ForeColor = Color.FromArgb(15, 255, 255);
             this.Margin = new Padding(0);
             this.Name = "PageThumb";
             this.Size = new Size(108, 85);
