@@ -68,7 +68,7 @@ namespace DorlaTo.CustomControl.Controls.CustomPanle
                         }
                         else if (r == *ptr && g == *(ptr + 1) && b == *(ptr + 2))
                         {
-                            path.AddRectangle(new System.Drawing.Rectangle(Startx, i, j - Startx - 1, 1));
+                            path.AddRectangle(new System.Drawing.Rectangle(Startx, i, j - Startx, 1));
                             Startx = -1;
                         }
                         // A run still open at the last column closes here, including that pixel.
