@@ -185,6 +185,7 @@ namespace WeifenLuo.WinFormsUI.AudioVideoCtl
         public void InitialData(string filename)
         {
             this.isFirstRun = true;
+            this.CurrentTimePlay = 0;
             FileInfo fileinfo = new FileInfo(filename);
             this.is_playinig_ = true;
             this.Text = fileinfo.Name;
@@ -210,6 +211,7 @@ namespace WeifenLuo.WinFormsUI.AudioVideoCtl
         {
             this._IsWeiKETang = true;
             this.isFirstRun = true;
+            this.CurrentTimePlay = 0;
             FileInfo fileinfo = new FileInfo(filename);
             this.is_playinig_ = true;
             this.Text = "";
