@@ -134,6 +134,7 @@ namespace WeifenLuo.WinFormsUI.AudioVideoCtl
             // The plugin folder is resolved from the process's current directory, not from the
             // executable's folder.
             string dllpath = System.Environment.CurrentDirectory + "\\bin\\plugins\\";
+            this.Close();
             vlc_player_ = new VlcPlayer(dllpath);
 
 
@@ -153,6 +154,7 @@ namespace WeifenLuo.WinFormsUI.AudioVideoCtl
         public void OpenNet(string fileName)
         {
             string dllpath = System.Environment.CurrentDirectory + "\\bin\\plugins\\";
+            this.Close();
             vlc_player_ = new VlcPlayer(dllpath);
 
 
