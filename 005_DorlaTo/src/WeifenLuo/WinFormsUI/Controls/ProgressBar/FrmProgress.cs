@@ -80,7 +80,7 @@ namespace WeifenLuo.WinFormsUI.Controls.ProgressBar
                 imgr.SetProgressBar(this);
                 // The task gets Parameter and a Progress bound to this form, so its progress calls
                 // come back through the IProgressBar members below.
-                this.Invoke(ExcuteTask, Parameter, imgr);
+                ExcuteTask.DynamicInvoke(Parameter, imgr);
             }
             catch
             {
@@ -151,6 +151,7 @@ namespace WeifenLuo.WinFormsUI.Controls.ProgressBar
         {
             if (BgWorker != null && BgWorker.IsBusy)
             {
+                m_bUserCanceled = true;
                 BgWorker.CancelAsync();
             }
             // This follows the same rule as OnClosing: only the text set after a successful run
