@@ -136,6 +136,7 @@ namespace WeifenLuo.WinFormsUI.Controls.ProgressBar
 
             section.startPos = 0;
             section.endPos = 100;
+            section.curIndex = 0;
             section.MakeSegments(ratios);
         }
 
@@ -146,7 +147,7 @@ namespace WeifenLuo.WinFormsUI.Controls.ProgressBar
 
         public void EnterSubSection(int count, double[] ratios)
         {
-            if (sectionLevel >= Progress.MAX_SECTION_LEVEL || count <= 0)
+            if (sectionLevel >= Progress.MAX_SECTION_LEVEL - 1 || count <= 0)
             {
                 return;
             }
