@@ -274,6 +274,7 @@ namespace DorlaTo.TransferTool
                         File.Copy(fileTransferInf.LocalFileName, TaskInf.LocalFullFileName);
                         File.Delete(fileTransferInf.LocalFileName);
                         _d.downloadrecorderStatus = downloadrecorderStatus.下载完成;
+                        _d.TransferTyp = TransferTyp.HTTP;
                     }
                     else if (TaskInf.FileTransferInf.FileTransferDirection == FileTransferDirection.Upload)//上传
                     {

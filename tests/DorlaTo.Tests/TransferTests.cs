@@ -69,7 +69,7 @@ namespace DorlaTo.Tests {
                 ScriptObject(shell).DownloadFile("r1");
                 WaitFor(() => File.Exists(local) && Helper.FileTransferInfCompletedList.Any(t => t.Title == "lesson.txt"));
                 Assert.Equal("Lesson plan for week one.", File.ReadAllText(local));
-                WaitFor(() => new downloadrecorderDBHelper().GetAlldownloadrecorder(TransferTyp.FTP).Any(r => r.title == "lesson.txt" && r.downloadrecorderStatus == downloadrecorderStatus.下载完成));
+                WaitFor(() => new downloadrecorderDBHelper().GetAlldownloadrecorder(TransferTyp.HTTP).Any(r => r.title == "lesson.txt" && r.downloadrecorderStatus == downloadrecorderStatus.下载完成));
 
                 MyApp.CommandService.GlobalInvoke(StandardCommands.AppNavigate.XiaZai, "");
                 Shell.Pump();
