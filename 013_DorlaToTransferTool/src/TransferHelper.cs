@@ -876,9 +876,9 @@ namespace DorlaTo.TransferTool
                     {
                         FileTransferInfList.Add(ftfinf);
                         ftfinf.FileTransferState = FileTransferState.NotStart;
-                        // A revived Error item always goes through the FTP download worker, even
-                        // when its transfer is an HttpClient.
-                        ThreadPool.QueueUserWorkItem(new WaitCallback(ftpToClientAsyncWorker_DoWork), ftfinf);
+                        // A revived Error item goes through the HTTP worker when its transfer is an
+                        // HttpClient, and through the FTP download worker otherwise.
+                        ThreadPool.QueueUserWorkItem(ftfinf.Transfer is HttpClient ? new WaitCallback(htttpAsyncWorker_DoWork) : new WaitCallback(ftpToClientAsyncWorker_DoWork), ftfinf);
                     }
 
                 }
