@@ -186,12 +186,12 @@ namespace DorlaTo.TransferTask
         public void InitialData(FileTransferInf ftfi)
         {
             this.FileTransferInf = ftfi;
-            // A transfer already running shows the resume look with the button enabled. Every
+            // A transfer already running shows the pause look with the button enabled. Every
             // other state shows the queued look, and the button stays disabled until the first
             // progress update enables it.
             if (ftfi.FileTransferState == FileTransferState.Transfering)
             {
-                this.ShowPlaye();
+                this.ShowPause();
                 this.btnPause.Enabled = true;
             }
             else
