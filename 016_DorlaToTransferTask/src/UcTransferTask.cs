@@ -97,7 +97,7 @@ namespace DorlaTo.TransferTask
                 // The background image is aligned to the bottom edge of the control. Example: with
                 // a 593-pixel client height and a 100-pixel image, it is drawn from y = 493.
                 RectangleF destRect = new RectangleF(0, this.ClientSize.Height - this.myBgImage.Height, this.myBgImage.Width, this.myBgImage.Height);
-                RectangleF srcRect = new RectangleF(0, this.ClientSize.Height - this.myBgImage.Height, this.myBgImage.Width, this.myBgImage.Height);
+                RectangleF srcRect = new RectangleF(0, 0, this.myBgImage.Width, this.myBgImage.Height);
                 GraphicsUnit units = GraphicsUnit.Pixel;
                 e.Graphics.DrawImage(this.myBgImage, destRect, srcRect, units);
             }
