@@ -82,7 +82,10 @@ namespace DorlaTo.Common.CharHelper
         {
             if (ConfigurationManager.AppSettings[name] != null)
             {
-                ConfigurationManager.AppSettings[name] = value;
+                var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                config.AppSettings.Settings[name].Value = value;
+                config.Save(ConfigurationSaveMode.Modified);
+                ConfigurationManager.RefreshSection("appSettings");
             }
         }
 
