@@ -18,7 +18,10 @@ namespace DorlaTo.Common.CharHelper
         #region Imports
 
         [DllImport("kernel32.dll", SetLastError = true)]
-        private static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
+        private static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr minSize, IntPtr maxSize);
+
+        [DllImport("kernel32.dll")]
+        private static extern void SetLastError(uint dwErrCode);
 
         [DllImport("user32", SetLastError = true)]
         private static extern bool PostMessage(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam);
@@ -178,7 +181,7 @@ namespace DorlaTo.Common.CharHelper
             GC.WaitForPendingFinalizers();
             if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
-                int result = SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                int result = SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
                 PrintError(result == 0, "释放内存错误！");
             }
         }
@@ -211,6 +214,7 @@ namespace DorlaTo.Common.CharHelper
 
         public static IntPtr SendMessageSafe(IntPtr hwnd, int wMsg, int wParam, int lParam)
         {
+            SetLastError(0);
             IntPtr result = SendMessage(hwnd, wMsg, wParam, lParam);
             PrintError(result == IntPtr.Zero, "发送消息错误");
             return result;
