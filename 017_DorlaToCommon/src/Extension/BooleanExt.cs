@@ -8,7 +8,7 @@ namespace DorlaTo.Common.Extension {
         }
 
         public static bool FromDatabaseLong(this Nullable<long> l) {
-            if(l != 0) {
+            if(l.GetValueOrDefault() != 0) {
                 return true;
             } else {
                 return false;
