@@ -15,7 +15,7 @@ namespace DorlaTo.Common.Extension {
 
         public static void SetPropertyValue<T>(this T target, Expression<Func<T, object>> memberLamda, object value) {
 
-            MemberExpression body = memberLamda.Body as MemberExpression;
+            MemberExpression body = (memberLamda.Body is UnaryExpression ? ((UnaryExpression)memberLamda.Body).Operand : memberLamda.Body) as MemberExpression;
 
             if(body != null) {
                 PropertyInfo propertyInfo = body.Member as PropertyInfo;
@@ -32,7 +32,7 @@ namespace DorlaTo.Common.Extension {
 
             object retVal = null;
 
-            MemberExpression body = memberLamda.Body as MemberExpression;
+            MemberExpression body = (memberLamda.Body is UnaryExpression ? ((UnaryExpression)memberLamda.Body).Operand : memberLamda.Body) as MemberExpression;
 
             if(body != null) {
                 PropertyInfo propertyInfo = body.Member as PropertyInfo;
