@@ -8,10 +8,10 @@ namespace DorlaTo.Common.FastReflectionLib {
 
         public TValue Get(TKey key) {
             TValue value;
-            if(m_cache.TryGetValue(key,out value)) {
-                return value;
-            }
-            lock((object)key) {
+            lock(m_cache) {
+                if(m_cache.TryGetValue(key,out value)) {
+                    return value;
+                }
                 if(!m_cache.TryGetValue(key,out value)) {
                     value = Create(key);
                     m_cache[key]=value;
