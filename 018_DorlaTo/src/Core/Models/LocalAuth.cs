@@ -65,20 +65,20 @@ namespace DorlaTo.Core.Models
         public app_user GetLoginUserByAccount(string account)
         {
             Expression<System.Func<app_user, bool>> accountCriteria = PredicateBuilder.True<app_user>();
-            accountCriteria = accountCriteria.Or(p => p.cellphone.StartsWith(account));
+            accountCriteria = accountCriteria.And(p => p.cellphone.StartsWith(account));
             accountCriteria = accountCriteria.And(p => p.cellphone_valid == 1);
 
 
             Expression<System.Func<app_user, bool>> mailCriteria = PredicateBuilder.True<app_user>();
-            mailCriteria = mailCriteria.Or(p => p.mail.StartsWith(account));
+            mailCriteria = mailCriteria.And(p => p.mail.StartsWith(account));
             mailCriteria = mailCriteria.And(p => p.mail_valid == 1);
 
 
             Expression<System.Func<app_user, bool>> criteria = PredicateBuilder.False<app_user>();
-            criteria = criteria.And(p => p.account_status == 1);
             criteria = criteria.Or(p => p.account.StartsWith(account));
             criteria = criteria.Or(accountCriteria);
             criteria = criteria.Or(mailCriteria);
+            criteria = criteria.And(p => p.account_status == 1);
 
             app_user user = _viewModel.Repository.GetUsersByCriteria(criteria).FirstOrDefault();
             return user;
@@ -188,16 +188,17 @@ namespace DorlaTo.Core.Models
         {
             Expression<System.Func<app_user, bool>> criteria = PredicateBuilder.True<app_user>();
             criteria = criteria.And(p => p.account_status == pass);
+            criteria = criteria.And(p => StringCompare(p.account, account));
             return criteria;
         }
         private Expression<System.Func<app_user, bool>> GetAccountCriteria(string account)
         {
             Expression<System.Func<app_user, bool>> criteria = PredicateBuilder.False<app_user>();
-            criteria = criteria.And(p => p.account_status == 1);
             criteria = criteria.Or(p => StringCompare(p.account, account));
             criteria = criteria.Or(GetPhoneCriteria(account,1));
             criteria = criteria.Or(GetEmailCriteria(account, 1));
             criteria = criteria.Or(GetOrgAccountCriteria(account));
+            criteria = criteria.And(p => p.account_status == 1);
             return criteria;
         }
         // 验证是否开启了手机验证
