@@ -40,6 +40,7 @@ namespace DorlaTo.Tests {
         public void LogoutGoesBackToTheSignInWindowEachTime() {
             // The application type's own loop, with the boot handler and shell that the
             // configuration names, in an application domain of its own as the launcher runs it.
+            PlatformFixture.SignOut();
             PlatformFixture.ResetDatabase();
             AppDomain domain = AppDomain.CreateDomain("logout", null, AppDomain.CurrentDomain.SetupInformation);
             domain.DoCallBack(SignInAndLogOutTwice);
@@ -96,9 +97,10 @@ namespace DorlaTo.Tests {
                 answer.Stop();
                 prompt.DialogResult = DialogResult.OK;
             };
+            string elsewhereSignIn = "";
             try {
                 using (System.Net.WebClient elsewhere = new System.Net.WebClient())
-                    elsewhere.UploadString(MyApp.HostUri + "appRequest", "_APP_INTERFACE_ID=auth_login&symbol=teacher1&pwd=pass123");
+                    elsewhereSignIn = elsewhere.UploadString(MyApp.HostUri + "appRequest", "_APP_INTERFACE_ID=auth_login&symbol=teacher1&pwd=pass123");
                 answer.Start();
                 typeof(LoginBoot).GetMethod("_timer_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new LoginBoot(), new object[] { null, null });
                 for (int i = 0; i < 20 && !MyApp.Runtime.IsRestart; i++) Shell.Pump();
@@ -109,6 +111,7 @@ namespace DorlaTo.Tests {
                 MyApp.Runtime.IsRestart = false;
                 MyApp.Runtime.EnableAutoLogin = true;
                 Shell.Close(shell);
+                PlatformFixture.SignOut(System.Text.RegularExpressions.Regex.Match(elsewhereSignIn, "\"CASTGC\":\\s*\"(\\w+)\"").Groups[1].Value);
             }
         }
 

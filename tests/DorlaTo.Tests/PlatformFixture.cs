@@ -100,11 +100,23 @@ namespace DorlaTo.Tests {
         /// A fresh database and the default settings, as LoginBoot sets them before sign-in.
         /// </summary>
         public static void ResetSettings() {
+            SignOut();
             ResetDatabase();
             GlobalVariant.Instance.User = null;
             LoginBoot boot = new LoginBoot();
             foreach (string step in new[] { "SetDefalutUserConfig", "SetDefalutSystemConfig" })
                 typeof(LoginBoot).GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(boot, null);
+        }
+
+        /// <summary>Ends the client's sign-in on the platform, as the client does when its main window closes.</summary>
+        public static void SignOut() {
+            Cookie castgc = WebClient.CasUri == null ? null : WebClient.Cookies.GetCookies(WebClient.CasUri)["CASTGC"];
+            if (castgc != null) SignOut(castgc.Value);
+        }
+
+        public static void SignOut(string castgc) {
+            using (System.Net.WebClient client = new System.Net.WebClient())
+                client.UploadString(MyApp.HostUri + "appRequest", "_APP_INTERFACE_ID=auth_logout&CASTGC=" + castgc);
         }
 
         public void Dispose() {

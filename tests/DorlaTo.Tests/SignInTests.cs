@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
+using DorlaTo.Common.Controls;
 using DorlaTo.Common.Global;
 using DorlaTo.Core.View;
 using DorlaTo.Core.VModel;
@@ -48,6 +49,29 @@ namespace DorlaTo.Tests {
             Assert.Equal(LoginViewModel.EncropyPassword("pass123"), user.password);
             Assert.Equal("teacher1", GlobalVariant.Instance.SystemConfig.LastLoginUserAccount);
             Assert.NotNull(WebClient.Cookies.GetCookies(WebClient.CasUri)["CASTGC"]);
+        }
+
+        [Fact]
+        public void SignInWhileSignedInElsewhereAsksAndCancelKeepsTheOtherSignIn() {
+            string elsewhere;
+            using (System.Net.WebClient client = new System.Net.WebClient())
+                elsewhere = client.UploadString(_platform.Url("appRequest"), "_APP_INTERFACE_ID=auth_login&symbol=teacher1&pwd=pass123");
+            MessageBoxDlg prompt = null;
+            Timer answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) => {
+                prompt = Application.OpenForms.OfType<MessageBoxDlg>().FirstOrDefault();
+                if (prompt == null) return;
+                answer.Stop();
+                prompt.DialogResult = DialogResult.Cancel;
+            };
+            answer.Start();
+            try {
+                Assert.Equal("帐号已在其它地方登录,现取消登录!", SignIn(new LoginViewModel(), "teacher1", "pass123"));
+                Assert.NotNull(prompt);
+            } finally {
+                answer.Stop();
+                PlatformFixture.SignOut(System.Text.RegularExpressions.Regex.Match(elsewhere, "\"CASTGC\":\\s*\"(\\w+)\"").Groups[1].Value);
+            }
         }
 
         [Theory]
@@ -148,7 +172,9 @@ namespace DorlaTo.Tests {
         [Fact]
         public void RememberedAccountIsShownAndSignsInWithOneClick() {
             Assert.Equal("ok", SignIn(new LoginViewModel { RemberPassword = true }, "teacher1", "pass123"));
-            // The next start holds no user; the last one is found through the settings.
+            // The next start holds no user and no platform sign-in; the last one is found through
+            // the settings.
+            PlatformFixture.SignOut();
             GlobalVariant.Instance.User = null;
             LoginViewModel vm = new LoginViewModel();
             using (FrmORGLoginNew view = new FrmORGLoginNew(vm)) {

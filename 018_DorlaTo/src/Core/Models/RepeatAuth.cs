@@ -49,6 +49,11 @@ namespace DorlaTo.Core.Models
                 return false;
             }
 
+            if (loginState != 0)
+            {
+                return AlertTip();
+            }
+
             return true;
         }
 

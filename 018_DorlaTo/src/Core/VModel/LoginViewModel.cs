@@ -312,7 +312,7 @@ namespace DorlaTo.Core.VModel
                 }
                 
             }
-            else
+            else if (String.IsNullOrEmpty(this.ErrorMessage))
             {
                 this.ErrorMessage = "连接服务器失败!";
             }
