@@ -302,6 +302,7 @@ namespace DorlaTo.Core.Models
             {
                 _logger.Error("数据保存转换错误!", error);
                 _viewModel.ErrorMessage = "数据保存转换错误!";
+                return false;
             }
             // The org lookup needs User.org_id, so it runs after the login user is settled. It
             // logs its own failures and never affects the result.
