@@ -71,7 +71,7 @@ namespace DorlaTo.Core
 
             _timer2 = new System.Windows.Forms.Timer();
             _timer2.Enabled = false;     
-            _timer2.Interval = interval;
+            _timer2.Interval = Math.Max(interval, 1);
             _timer2.Tick += new EventHandler(_timer2_Tick);
             if (interval > 1)
             {
@@ -161,9 +161,9 @@ namespace DorlaTo.Core
                     strb.Append(ValtetroJessionIDCookie);
                 foreach (string item in cookiestrs)
                 {
-                    if (!item.ToUpper().Contains("USERTYPE") && !item.ToUpper().Contains("JSESSIONID"))
+                    if (!String.IsNullOrWhiteSpace(item) && !item.ToUpper().Contains("USERTYPE") && !item.ToUpper().Contains("JSESSIONID"))
                     {
-                        strb.Append(item);
+                        strb.Append(AppendLastChar(item));
                     }
                 }
                 headers[COOKIENAME] = strb.ToString();
