@@ -980,6 +980,7 @@ namespace DorlaTo.Core.View
             this.btnProxy.Text = "代理";
             this.btnProxy.UseVisualStyleBackColor = true;
             this.btnProxy.Visible = false;
+            this.btnProxy.Click += new System.EventHandler(this.button1_Click);
             // 
             // picClose
             // 
