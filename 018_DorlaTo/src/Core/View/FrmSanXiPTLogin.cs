@@ -214,7 +214,8 @@ namespace DorlaTo.Core.View
         {
             // // Clear Cookies 
             if (webBrowser1.Document != null)
-                webBrowser1.Document.Cookie.Remove(0, webBrowser1.Document.Cookie.Count() - 1);
+                foreach (string c in (webBrowser1.Document.Cookie ?? string.Empty).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                    webBrowser1.Document.Cookie = c.Split('=')[0].Trim() + "=; expires=Thu, 01 Jan 1970 00:00:00 GMT";
             // Ending the WinINet session discards session cookies held by the process. Without
             // this, the next page load could reuse the account that just failed.
             ResetSession();
