@@ -33,6 +33,8 @@ namespace DorlaTo.Tests {
             system.LastLoginUserAccount = "settings";
             system.UseProxy = true;
             dao.SaveSystemConfig(system);
+            // A setting that a newer version added has no stored row yet; the later ones still load.
+            MyApp.Facade.DaoLayer().CreateSqliteDBDao().ExecuteNonQuery("DELETE FROM app_user_config WHERE name IN ('CloseMainFormShowTip', 'HttpAddress');");
 
             IUserConfigDao again = MyApp.Facade.DaoLayer().CreateUserConfigDao();
             Assert.Equal("4", again.GetDefaultUserConfig().MainViewBackColor);

@@ -297,11 +297,10 @@ namespace DorlaTo.DataAccess.AdoDotNet
             {
                 var userConfig = configs.FirstOrDefault(GetUserConfigpredicate(item.Name).Compile())
             ;
-                // Loading stops at the first property with no stored row. That property and every
-                // later one keep their defaults.
+                // A property with no stored row keeps its default.
                 if (userConfig == null)
                 {
-                    return configEntity;
+                    continue;
                 }
                 item.SetValueFromString(configEntity, userConfig.value);
             }
@@ -384,7 +383,7 @@ namespace DorlaTo.DataAccess.AdoDotNet
                 var sysConfig = configs.FirstOrDefault(GetSystemConfigpredicate(item.Name).Compile());
                 if (sysConfig == null)
                 {
-                    return configEntity;
+                    continue;
                 }
                 item.SetValueFromString(configEntity, sysConfig.value);
 
