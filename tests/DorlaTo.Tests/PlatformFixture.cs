@@ -93,7 +93,7 @@ namespace DorlaTo.Tests {
         public static void ResetDatabase() {
             string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db");
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(TestPaths.Repo, "018_DorlaTo", "install", "db", "UClass3.0Client.db3"), Path.Combine(dir, "UClass3.0Client.db3"), true);
+            File.Copy(Path.Combine(TestPaths.Repo, "DorlaTo", "install", "db", "UClass3.0Client.db3"), Path.Combine(dir, "UClass3.0Client.db3"), true);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace DorlaTo.Tests {
             Directory.CreateDirectory(_bin);
             foreach (string dll in new[] { "VersionCheck.dll", "WebProxy.dll" })
                 File.Copy(Path.Combine(TestPaths.Bin, dll), Path.Combine(_bin, dll), true);
-            File.Copy(Path.Combine(TestPaths.Repo, "018_DorlaTo", "install", "bin", "AutoUpdate.exe.config"), Path.Combine(_bin, "AutoUpdate.exe.config"), true);
+            File.Copy(Path.Combine(TestPaths.Repo, "DorlaTo", "install", "bin", "AutoUpdate.exe.config"), Path.Combine(_bin, "AutoUpdate.exe.config"), true);
         }
 
         void LocalVersion(string version) {
