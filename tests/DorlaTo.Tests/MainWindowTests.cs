@@ -97,10 +97,9 @@ namespace DorlaTo.Tests {
                 answer.Stop();
                 prompt.DialogResult = DialogResult.OK;
             };
-            string elsewhereSignIn = "";
+            string elsewhere = null;
             try {
-                using (System.Net.WebClient elsewhere = new System.Net.WebClient())
-                    elsewhereSignIn = elsewhere.UploadString(MyApp.HostUri + "appRequest", "_APP_INTERFACE_ID=auth_login&symbol=teacher1&pwd=pass123");
+                elsewhere = PlatformFixture.SignInElsewhere("teacher1");
                 answer.Start();
                 typeof(LoginBoot).GetMethod("_timer_Elapsed", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new LoginBoot(), new object[] { null, null });
                 for (int i = 0; i < 20 && !MyApp.Runtime.IsRestart; i++) Shell.Pump();
@@ -111,7 +110,7 @@ namespace DorlaTo.Tests {
                 MyApp.Runtime.IsRestart = false;
                 MyApp.Runtime.EnableAutoLogin = true;
                 Shell.Close(shell);
-                PlatformFixture.SignOut(System.Text.RegularExpressions.Regex.Match(elsewhereSignIn, "\"CASTGC\":\\s*\"(\\w+)\"").Groups[1].Value);
+                if (elsewhere != null) PlatformFixture.SignOut(elsewhere);
             }
         }
 

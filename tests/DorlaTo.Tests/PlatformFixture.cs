@@ -114,6 +114,14 @@ namespace DorlaTo.Tests {
             if (castgc != null) SignOut(castgc.Value);
         }
 
+        /// <summary>Signs the account in on the platform from another place; gives that sign-in's CASTGC.</summary>
+        public static string SignInElsewhere(string account) {
+            using (System.Net.WebClient client = new System.Net.WebClient()) {
+                string reply = client.UploadString(MyApp.HostUri + "appRequest", "_APP_INTERFACE_ID=auth_login&symbol=" + account + "&pwd=pass123");
+                return System.Text.RegularExpressions.Regex.Match(reply, "\"CASTGC\":\\s*\"(\\w+)\"").Groups[1].Value;
+            }
+        }
+
         public static void SignOut(string castgc) {
             using (System.Net.WebClient client = new System.Net.WebClient())
                 client.UploadString(MyApp.HostUri + "appRequest", "_APP_INTERFACE_ID=auth_logout&CASTGC=" + castgc);

@@ -53,9 +53,7 @@ namespace DorlaTo.Tests {
 
         [Fact]
         public void SignInWhileSignedInElsewhereAsksAndCancelKeepsTheOtherSignIn() {
-            string elsewhere;
-            using (System.Net.WebClient client = new System.Net.WebClient())
-                elsewhere = client.UploadString(_platform.Url("appRequest"), "_APP_INTERFACE_ID=auth_login&symbol=teacher1&pwd=pass123");
+            string elsewhere = PlatformFixture.SignInElsewhere("teacher1");
             MessageBoxDlg prompt = null;
             Timer answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) => {
@@ -70,7 +68,7 @@ namespace DorlaTo.Tests {
                 Assert.NotNull(prompt);
             } finally {
                 answer.Stop();
-                PlatformFixture.SignOut(System.Text.RegularExpressions.Regex.Match(elsewhere, "\"CASTGC\":\\s*\"(\\w+)\"").Groups[1].Value);
+                PlatformFixture.SignOut(elsewhere);
             }
         }
 
