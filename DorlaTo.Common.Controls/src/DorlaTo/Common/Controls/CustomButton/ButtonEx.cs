@@ -413,8 +413,6 @@ namespace DorlaTo.Common.Controls.CustomButton
             if (HandleEvent)
             {
                 down = false;
-                // Cleared here so that a later MouseClick with no new left press is ignored.
-                _isEnableClicked = false;
                 if (hover)
                 {
                     if (m_selected)
@@ -442,6 +440,9 @@ namespace DorlaTo.Common.Controls.CustomButton
             }
 
             base.OnMouseUp(e);
+            // Cleared after the base has raised MouseClick, so a later MouseClick with no new left
+            // press is ignored.
+            _isEnableClicked = false;
         }
 
         /// <summary>
