@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using DorlaTo.Common.Controls.CustomButton;
+using DorlaTo.Common.Extension;
 using Xunit;
 
 namespace DorlaTo.Tests {
@@ -20,6 +21,14 @@ namespace DorlaTo.Tests {
                     wndProc.Invoke(button, new object[] { Message.Create(button.Handle, msg, (IntPtr)(msg == 0x0201 ? 1 : 0), (IntPtr)((10 << 16) | 10)) });
                 Assert.Equal(1, clicks);
             }
+        }
+
+        [Fact]
+        public void PropertyOfABaseClassIsSetAndReadThroughADerivedTarget() {
+            // Tag is declared by Control.
+            Label label = new Label();
+            label.SetPropertyValue(l => l.Tag, "module");
+            Assert.Equal("module", label.GetPropertyValue(l => l.Tag));
         }
     }
 }

@@ -57,11 +57,11 @@ namespace DorlaTo.Common.Extension {
         TSender sender);
 
         public static System.Func<T, object> GetValueGetter<T>(this PropertyInfo propertyInfo) {
-            if(typeof(T) != propertyInfo.DeclaringType) {
+            if(!propertyInfo.DeclaringType.IsAssignableFrom(typeof(T))) {
                 throw new ArgumentException();
             }
 
-            var instance = Expression.Parameter(propertyInfo.DeclaringType, "i");
+            var instance = Expression.Parameter(typeof(T), "i");
             var property = Expression.Property(instance, propertyInfo);
             var convert = Expression.TypeAs(property, typeof(object));
 
@@ -69,11 +69,11 @@ namespace DorlaTo.Common.Extension {
         }
 
         public static System.Action<T, object> GetValueSetter<T>(this PropertyInfo propertyInfo) {
-            if(typeof(T) != propertyInfo.DeclaringType) {
+            if(!propertyInfo.DeclaringType.IsAssignableFrom(typeof(T))) {
                 throw new ArgumentException();
             }
 
-            var instance = Expression.Parameter(propertyInfo.DeclaringType, "i");
+            var instance = Expression.Parameter(typeof(T), "i");
             var argument = Expression.Parameter(typeof(object), "a");
 
             var setterCall = Expression.Call(
