@@ -27,6 +27,8 @@ namespace DorlaTo.Tests {
                 UcUserInfo card = Shell.Field<UcUserInfo>(home.Page, "_ucUserInfo");
                 Assert.Equal("Teacher One", Shell.Field<Label>(card, "lblusername").Text);
                 Assert.Equal("Demo School", Shell.Field<Label>(card, "lblJiGou").Text);
+                // Each module is titled by what the page sets as its CtrlTitle.
+                Assert.Equal("上传排行榜", Shell.Field<UcCourseBase>(home.Page, "_ucResourceUploadRanks").LabTitle.Text);
                 app_user stored;
                 MyApp.Facade.DaoLayer().CreateUserDao().TryGetUser(u => u.id == "u1001", out stored);
                 Assert.Equal(new IPAddress().GetLocalIP(), stored.address);

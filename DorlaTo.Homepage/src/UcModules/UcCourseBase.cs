@@ -27,12 +27,12 @@ namespace DorlaTo.Homepage.UcModules
         {
             get
             {
-                return labdaytitle.Text;
+                return labTitle.Text;
             }
 
             set
             {
-                labdaytitle.Text = value;
+                labTitle.Text = value;
             }
         }
 
