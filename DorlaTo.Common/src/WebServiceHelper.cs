@@ -85,9 +85,8 @@ namespace DorlaTo.Common
                 object obj = Activator.CreateInstance(t);
                 MethodInfo funcName = t.GetMethod(methodname);
                 // The proxy class has to be found by its full name. Because the generated
-                // namespace is empty, classname alone is enough. A void method returns null, and
-                // ToString on null throws.
-                return funcName.Invoke(obj, args).ToString();
+                // namespace is empty, classname alone is enough. A void method returns null.
+                return funcName.Invoke(obj, args)?.ToString();
             }
             else
             {
@@ -152,9 +151,9 @@ namespace DorlaTo.Common
             {
                 //生成代理实例，并调用方法
                 System.Reflection.Assembly assembly = cr.CompiledAssembly;
-                // Here the generated type is looked up as Namespace.classname, so Namespace must
-                // match the namespace the proxy class was compiled into.
-                Type t = assembly.GetType(Namespace + "." + classname);
+                // Here the generated type is looked up as Namespace.classname, or as classname alone
+                // for an empty Namespace, the namespace the proxy class is compiled into.
+                Type t = assembly.GetType(string.IsNullOrEmpty(Namespace) ? classname : Namespace + "." + classname);
                 object obj = Activator.CreateInstance(t);
                 System.Reflection.MethodInfo method = t.GetMethod(methodname);
 
@@ -194,7 +193,7 @@ namespace DorlaTo.Common
                 // args[0] holds the proxy OauthSignModel.
                 args[0] = objNew0;
 
-                return method.Invoke(obj, args).ToString();
+                return method.Invoke(obj, args)?.ToString();
             }
             return null;
         }
