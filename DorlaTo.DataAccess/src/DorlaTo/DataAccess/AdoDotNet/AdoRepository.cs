@@ -320,7 +320,7 @@ namespace DorlaTo.DataAccess.AdoDotNet
                 {
                     try
                     {
-                        connection.UpdateObject(entity, DefaultTableName(), GetPID(), DefaultIncludeFields(), DefaultExcludeFields(), _tracker, DbSettings.MSSQL);
+                        connection.UpdateObject(entity, DefaultTableName(), GetPID(), DefaultIncludeFields(), DefaultExcludeFields(), _tracker, DbSettings.MySQL);
                         ts.Complete();
                     }
                     catch (Exception ex)
@@ -346,7 +346,7 @@ namespace DorlaTo.DataAccess.AdoDotNet
                     {
                         foreach (T entity in entities)
                         {
-                            connection.UpdateObject(entity, DefaultTableName(), GetPID(), DefaultIncludeFields(), DefaultExcludeFields(), _tracker, DbSettings.MSSQL);
+                            connection.UpdateObject(entity, DefaultTableName(), GetPID(), DefaultIncludeFields(), DefaultExcludeFields(), _tracker, DbSettings.MySQL);
                         }
                         ts.Complete();
                     }
@@ -369,7 +369,7 @@ namespace DorlaTo.DataAccess.AdoDotNet
                     {
                         try
                         {
-                            connection.UpdateObject(entity, DefaultTableName(), GetPID(), DefaultIncludeFields(), DefaultExcludeFields(), _tracker, DbSettings.MSSQL);
+                            connection.UpdateObject(entity, DefaultTableName(), GetPID(), DefaultIncludeFields(), DefaultExcludeFields(), _tracker, DbSettings.MySQL);
                         }
                         catch (Exception ex)
                         {
@@ -550,6 +550,15 @@ namespace DorlaTo.DataAccess.AdoDotNet
             if (args == null)
             {
                 return result;
+            }
+
+            //args中若有值为null，索引应该替换为is null
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == null)
+                {
+                    result = result.Replace(" = {" + i + "}", " is null ");
+                }
             }
 
             return string.Format(result, args);
